@@ -12,9 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using PublicInformation;
-using ConfigMessage;
-using ConfigMessageEx;
 using System.Threading;
 
 namespace BRAVEBEX.Repeater.CPS

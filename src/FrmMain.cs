@@ -12,7 +12,6 @@ using System.Threading;
 using System.Globalization;
 
 using BRAVEBEX.Repeater.CPS.CUI;
-using BRAVEBEX.Repeater.CPS.Properties;
 
 namespace BRAVEBEX.Repeater.CPS
 {

@@ -15,8 +15,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 
-using BRAVEBEX.Core.Network.CSProtocol;
-using BRAVEBEX.Core.Network.Communication;
 using System.IO.Ports;
 
 namespace BRAVEBEX.Repeater.CPS

@@ -184,6 +184,37 @@ namespace BRAVEBEX.Repeater.CPS
 
     
 
+    public enum ParaConfigType
+    {
+        TYPE_PARACFG_ReadWritePasswd = 1120,
+    }
+
+    public enum HEADERFLAG
+    {
+        HEADERFLAG1 = 0xAB,
+        HEADERFLAG2 = 0xCD,
+    }
+
+    public enum ENDERFLAG
+    {
+        ENDERFLAG1 = 0xDC,
+        ENDERFLAG2 = 0xBA,
+    }
+
+    public enum MessageClass
+    {
+        NORMAL = 0,
+    }
+
+    /// <summary>
+    /// The link a password request goes over: COM is the serial port, USB the network link.
+    /// </summary>
+    public enum ConnType
+    {
+        COM = 1,
+        USB = 2,
+    }
+
     public enum RepeaterType
       : int
     {
