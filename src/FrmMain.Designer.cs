@@ -19,6 +19,29 @@ namespace BRAVEBEX.Repeater.CPS
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMain));
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Device Information");
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Basic Parameters");
+            System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Network");
+            System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Neighbor Repeaters");
+            System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("White List");
+            System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Channel 1");
+            System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Zone 1", new System.Windows.Forms.TreeNode[] {
+            treeNode6});
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Channels", new System.Windows.Forms.TreeNode[] {
+            treeNode7});
+            System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("Contacts");
+            System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("Front Panel");
+            System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("Group Restriction");
+            System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("Repeater", new System.Windows.Forms.TreeNode[] {
+            treeNode1,
+            treeNode2,
+            treeNode3,
+            treeNode4,
+            treeNode5,
+            treeNode8,
+            treeNode9,
+            treeNode10,
+            treeNode11});
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.tvwParaList = new System.Windows.Forms.TreeView();
             this.ucBasePara1 = new BRAVEBEX.Repeater.CPS.CUI.UCBasePara();
@@ -131,8 +154,33 @@ namespace BRAVEBEX.Repeater.CPS
             resources.ApplyResources(this.tvwParaList, "tvwParaList");
             this.tvwParaList.ItemHeight = 20;
             this.tvwParaList.Name = "tvwParaList";
+            treeNode1.Name = "nodDeviceInfo";
+            treeNode1.Text = "Device Information";
+            treeNode2.Name = "nodBasePara";
+            treeNode2.Text = "Basic Parameters";
+            treeNode3.Name = "nodNet";
+            treeNode3.Text = "Network";
+            treeNode4.Name = "nodNeighbour";
+            treeNode4.Text = "Neighbor Repeaters";
+            treeNode5.Name = "nodWhiteList";
+            treeNode5.Text = "White List";
+            treeNode6.Name = "nodChnl1";
+            treeNode6.Tag = 1;
+            treeNode6.Text = "Channel 1";
+            treeNode7.Name = "nodZone1";
+            treeNode7.Text = "Zone 1";
+            treeNode8.Name = "nodChannelList";
+            treeNode8.Text = "Channels";
+            treeNode9.Name = "nodContact";
+            treeNode9.Text = "Contacts";
+            treeNode10.Name = "nodFrontPanel";
+            treeNode10.Text = "Front Panel";
+            treeNode11.Name = "nodLimitGrp";
+            treeNode11.Text = "Group Restriction";
+            treeNode12.Name = "nodRoot";
+            treeNode12.Text = "Repeater";
             this.tvwParaList.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("tvwParaList.Nodes")))});
+            treeNode12});
             this.tvwParaList.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.tvwParaList_AfterLabelEdit);
             this.tvwParaList.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvwParaList_NodeMouseClick);
             // 
