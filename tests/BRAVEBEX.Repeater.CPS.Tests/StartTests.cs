@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BRAVEBEX.Repeater.CPS.CUI;
+using Xunit;
+
+namespace BRAVEBEX.Repeater.CPS.Tests
+{
+    [Collection("program")]
+    public class StartTests
+    {
+        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in All(node.Nodes))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        [Fact]
+        public void MainWindowOpensWithTheParameterTreeAndItsPages()
+        {
+            FrmMain main = Ui.Main;
+            TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
+            string[] nodes = Ui.Call(() => All(tree.Nodes).Select(n => n.Name + "=" + n.Text).ToArray());
+            Assert.Equal(new[] { "nodRoot=Repeater", "nodDeviceInfo=Device Information", "nodBasePara=Basic Parameters",
+                "nodNet=Network", "nodNeighbour=Neighbor Repeaters", "nodWhiteList=White List", "nodChannelList=Channels",
+                "nodZone1=Zone 1", "nodChnl1=Channel 1", "nodContact=Contacts", "nodFrontPanel=Front Panel",
+                "nodLimitGrp=Group Restriction" }, nodes);
+
+            SplitContainer split = Ui.Get<SplitContainer>(main, "splitContainer1");
+            Assert.IsType<UCDeviceInfo>(Ui.Call(() => split.Panel2.Controls[0]));
+
+            // Each node brings its own page to the front, as a click on it does.
+            var pages = new Dictionary<string, System.Type> {
+                { "nodNet", typeof(UCNet) }, { "nodNeighbour", typeof(UCNeighbour) }, { "nodZone1", typeof(UCZone) },
+                { "nodChnl1", typeof(UCChannelDMR) }, { "nodFrontPanel", typeof(UCFrontPanel) }, { "nodLimitGrp", typeof(UCLimitGroup) } };
+            foreach (var page in pages)
+            {
+                Control front = Ui.Call(() =>
+                {
+                    TreeNode node = tree.Nodes.Find(page.Key, true)[0];
+                    Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                    return split.Panel2.Controls[0];
+                });
+                Assert.IsType(page.Value, front);
+                Assert.True(Ui.Call(() => front.Visible && front.Dock == DockStyle.Fill));
+            }
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BRAVEBEX.Repeater.CPS.Tests
+{
+    /// <summary>
+    /// Runs the program once per test run, as Program.Main does, on its own UI thread, and lets the
+    /// tests click its menus, fill its dialogs and answer its message boxes from the test thread.
+    /// </summary>
+    public static class Ui
+    {
+        private static FrmMain main;
+
+        public static FrmMain Main
+        {
+            get
+            {
+                if (main == null)
+                {
+                    Thread ui = new Thread(() => typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null));
+                    ui.SetApartmentState(ApartmentState.STA);
+                    ui.IsBackground = true;
+                    ui.Start();
+                    main = WaitFor(() => Application.OpenForms.OfType<FrmMain>().FirstOrDefault(f => f.IsHandleCreated && f.Visible), 30000, "FrmMain");
+                }
+                return main;
+            }
+        }
+
+        /// <summary>Runs f on the UI thread and returns its result.</summary>
+        public static T Call<T>(Func<T> f)
+        {
+            return (T)Main.Invoke(f);
+        }
+
+        public static void Do(Action a)
+        {
+            Main.Invoke(a);
+        }
+
+        /// <summary>Clicks without waiting, since a click may open a modal dialog.</summary>
+        public static void Click(ToolStripItem item)
+        {
+            Main.BeginInvoke((Action)item.PerformClick);
+        }
+
+        public static void Click(Button button)
+        {
+            Main.BeginInvoke((Action)button.PerformClick);
+        }
+
+        /// <summary>Waits for an open, visible form of type T.</summary>
+        public static T Form<T>() where T : Form
+        {
+            return WaitFor(() => Call(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)), 15000, typeof(T).Name);
+        }
+
+        /// <summary>Waits for a message box, answers it and returns its text.</summary>
+        public static string Message(DialogResult answer = DialogResult.OK, int timeout = 15000)
+        {
+            return WaitFor(() => Call(() =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box == null)
+                {
+                    return null;
+                }
+                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.DialogResult = answer;
+                box.Close();
+                return text;
+            }), timeout, "a message box");
+        }
+
+        /// <summary>A private field of a form or control, such as one of its controls.</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Calls a private method, such as an event handler, on the UI thread's behalf.</summary>
+        public static object Invoke(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        public static T WaitFor<T>(Func<T> probe, int timeout, string what) where T : class
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeout);
+            while (DateTime.Now < end)
+            {
+                T found = probe();
+                if (found != null)
+                {
+                    return found;
+                }
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("waited for " + what);
+        }
+    }
+
+    /// <summary>All tests share the one program instance, so they run one after another.</summary>
+    [CollectionDefinition("program", DisableParallelization = true)]
+    public class ProgramCollection
+    {
+    }
+}
