@@ -1,6 +1,6 @@
 /*
  * Reads and writes appSettings entries in the executable's own configuration file. A write is
- * saved to disk and the cached section is refreshed, so the next read sees the new value.
+ * saved to disk and the cached section is refreshed; getValue reads the file, so it sees the new value.
  */
 using System;
 using System.Collections.Generic;
@@ -12,20 +12,10 @@ namespace BRAVEBEX.Repeater.CPS
     {
         public static void SetValue(string newKey, string newValue)
         {
-            Boolean isExist = false;
-
-            // Matching is an exact, case-sensitive comparison against the loaded setting keys.
-            foreach (String tempstr in ConfigurationManager.AppSettings)
-            {
-                if (tempstr == newKey)
-                {
-                    isExist = true;
-                }
-            }
-
+            // The file itself is asked, since the cached section may predate an earlier SetValue.
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             // Removing an existing key first leaves a single entry that holds the new value.
-            if (isExist)
+            if (config.AppSettings.Settings[newKey] != null)
                 config.AppSettings.Settings.Remove(newKey);
 
             config.AppSettings.Settings.Add(newKey, newValue);
@@ -39,15 +29,9 @@ namespace BRAVEBEX.Repeater.CPS
         /// </summary>
         public static string getValue(string strKey)
         {
-            foreach (String tempstr in ConfigurationManager.AppSettings)
-            {
-                if (tempstr == strKey)
-                {
-                    return ConfigurationManager.AppSettings[strKey];
-                }
-            }
-
-            return null;
+            // Read from the file: on Mono RefreshSection leaves the cached section as it was.
+            KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[strKey];
+            return setting == null ? null : setting.Value;
         }
     }
 }
