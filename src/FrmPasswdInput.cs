@@ -48,15 +48,6 @@ namespace BRAVEBEX.Repeater.CPS
                     MessageBox.Show(this, PublicVar.RM.GetString("FrmPasswdSet_PwdFail"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // FrmPasswdSet never stores content longer than 32 bytes, so such an entry cannot
-                // be the device's password.
-                if (Encoding.UTF8.GetBytes(decryptPasswd).Length > 32)
-                {
-                    string strWarning = (readWriteFlag == 0) ? PublicVar.RM.GetString("FrmMain_ReadPwdCheckFail") : PublicVar.RM.GetString("FrmMain_WritePwdCheckFail");
-                    MessageBox.Show(this, strWarning, PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtPassword.Focus();
-                    return;
-                }
                 Encoding.UTF8.GetBytes(decryptPasswd).CopyTo(pwdContent, 0);
                 SHA256.AuthCompute(PublicVar.currRWPasswd.ChallengeRand, pwdContent, out calcMac);
                 if (readWriteFlag == 0)

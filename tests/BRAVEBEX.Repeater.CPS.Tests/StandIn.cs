@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace BRAVEBEX.Repeater.CPS.Tests
@@ -32,7 +33,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 throw new InvalidOperationException("the stand-in did not start: " + first + process.StandardError.ReadToEnd());
             }
             // Drain its one line per request, so it never blocks on a full pipe.
-            new System.Threading.Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            new Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
         }
 
         public static int FreePort()
@@ -48,12 +49,13 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         {
             FrmMain main = Ui.Main;
             PublicVar.RepeaterPort = port;
-            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitSettingNet"));
+            WaitHandle click = Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitSettingNet"));
             FrmConnectionNet dialog = Ui.Form<FrmConnectionNet>();
             Ui.Do(() => Ui.Get<TextBox>(dialog, "txtConnIP").Text = address);
             Ui.Click(Ui.Get<Button>(dialog, "btnConn"));
             string message = Ui.Message();
             Ui.Do(() => { if (!dialog.IsDisposed) dialog.Close(); });
+            Ui.Finished(click);
             return message;
         }
 

@@ -42,15 +42,41 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Main.Invoke(a);
         }
 
-        /// <summary>Clicks without waiting, since a click may open a modal dialog.</summary>
-        public static void Click(ToolStripItem item)
+        /// <summary>
+        /// Clicks without waiting, since a click may open a modal dialog; the handle is set once
+        /// the click's handler has returned.
+        /// </summary>
+        public static WaitHandle Click(ToolStripItem item)
         {
-            Main.BeginInvoke((Action)item.PerformClick);
+            return Start(item.PerformClick);
         }
 
-        public static void Click(Button button)
+        public static WaitHandle Click(Button button)
         {
-            Main.BeginInvoke((Action)button.PerformClick);
+            return Start(button.PerformClick);
+        }
+
+        private static WaitHandle Start(Action action)
+        {
+            ManualResetEvent done = new ManualResetEvent(false);
+            Main.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    done.Set();
+                }
+            }));
+            return done;
+        }
+
+        /// <summary>Waits for a click's handler to return.</summary>
+        public static void Finished(WaitHandle click)
+        {
+            Assert.True(click.WaitOne(15000), "the click's handler did not return");
         }
 
         /// <summary>Waits for an open, visible form of type T.</summary>
@@ -100,7 +126,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 }
                 Thread.Sleep(50);
             }
-            throw new TimeoutException("waited for " + what);
+            throw new TimeoutException("waited for " + what + "; open: " + string.Join(", ", Call(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'").ToArray())));
         }
     }
 
