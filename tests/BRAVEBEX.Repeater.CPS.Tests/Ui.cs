@@ -26,6 +26,9 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                     ui.IsBackground = true;
                     ui.Start();
                     main = WaitFor(() => Application.OpenForms.OfType<FrmMain>().FirstOrDefault(f => f.IsHandleCreated && f.Visible), 30000, "FrmMain");
+                    // As the LocalPort setting would: a port of its own, so that no other copy of
+                    // the program on this machine takes the replies meant for this one.
+                    PublicVar.LocalPort = StandIn.FreePort();
                 }
                 return main;
             }
