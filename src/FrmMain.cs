@@ -932,7 +932,7 @@ namespace BRAVEBEX.Repeater.CPS
             this.ucZone1.AddChannel(ucChannelCount, para);
             this.tvwParaList.ExpandAll();
             this.ucZone1.SetTitle(PublicVar.RM.GetString("FrmMain_DefaultZoneName"));
-            this.ucChannelDMR1.SetTitle(PublicVar.RM.GetString("FrmMain_DefaultChannelName"));
+            this.ucChannelDMR1.ShowPara(para);
             ucDeviceInfo1.BringToFront();
             ucDeviceInfo1.Dock = DockStyle.Fill;
             currUserControl = ucDeviceInfo1;
