@@ -26,7 +26,8 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         {
             FrmMain main = Ui.Main;
             TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
-            string[] nodes = Ui.Call(() => All(tree.Nodes).Select(n => n.Name + "=" + n.Text).ToArray());
+            // Opening a file (ParaFileTests) renames the channel nodes nodChnl + a running key.
+            string[] nodes = Ui.Call(() => All(tree.Nodes).Select(n => (n.Name.StartsWith("nodChnl") ? "nodChnl1" : n.Name) + "=" + n.Text).ToArray());
             Assert.Equal(new[] { "nodRoot=Repeater", "nodDeviceInfo=Device Information", "nodBasePara=Basic Parameters",
                 "nodNet=Network", "nodNeighbour=Neighbor Repeaters", "nodWhiteList=White List", "nodChannelList=Channels",
                 "nodZone1=Zone 1", "nodChnl1=Channel 1", "nodContact=Contacts", "nodFrontPanel=Front Panel",
@@ -43,7 +44,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             {
                 Control front = Ui.Call(() =>
                 {
-                    TreeNode node = tree.Nodes.Find(page.Key, true)[0];
+                    TreeNode node = tree.Nodes.Find(page.Key, true).FirstOrDefault() ?? tree.Nodes.Find("nodZone1", true)[0].FirstNode;
                     Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
                     return split.Panel2.Controls[0];
                 });

@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using BRAVEBEX.Repeater.CPS.CUI;
+using Xunit;
+
+namespace BRAVEBEX.Repeater.CPS.Tests
+{
+    /// <summary>
+    /// File > Save As and File > Open on real .cxf files. Each test first saves what the program
+    /// shows and opens it again at the end, so the pages are as the test found them, and brings the
+    /// device information page to the front as at start.
+    /// </summary>
+    [Collection("program")]
+    public class ParaFileTests : IDisposable
+    {
+        private readonly FrmMain main = Ui.Main;
+        private readonly string before = Temp();
+        private readonly List<string> files = new List<string>();
+
+        public ParaFileTests()
+        {
+            SaveAs(before);
+        }
+
+        public void Dispose()
+        {
+            Open(before);
+            Page<UCDeviceInfo>("nodDeviceInfo");
+            foreach (string file in files.Concat(new[] { before }))
+            {
+                File.Delete(file);
+            }
+        }
+
+        private static string Temp()
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cxf");
+        }
+
+        private string NewFile()
+        {
+            string file = Temp();
+            files.Add(file);
+            return file;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        /// <summary>Types a full path into Mono's file dialog and presses Save or Open.</summary>
+        private static void Choose(string path)
+        {
+            Form dialog = Ui.WaitFor(() => Ui.Call(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)), 15000, "a file dialog");
+            Ui.Do(() =>
+            {
+                Label label = All(dialog).OfType<Label>().First(l => l.Text == "File name:");
+                All(dialog).OfType<ComboBox>().First(c => c.Top == label.Top).Text = path;
+                All(dialog).OfType<Button>().First(b => b.Visible && (b.Text == "Save" || b.Text == "Open")).PerformClick();
+            });
+            // The program reads or writes the file once the dialog is gone, then names it below.
+            Ui.WaitFor(() => Ui.Call(() => Ui.Get<ToolStripStatusLabel>(Ui.Main, "tllCurrSaveFileName").Text.EndsWith(path) ? path : null), 15000, path);
+        }
+
+        private void SaveAs(string path)
+        {
+            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitSaveAs"));
+            Choose(path);
+            Assert.True(File.Exists(path));
+        }
+
+        private void Open(string path)
+        {
+            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitFileOpen"));
+            Choose(path);
+        }
+
+        private T Page<T>(string node) where T : Control
+        {
+            return Ui.Call(() =>
+            {
+                TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
+                Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.Nodes.Find(node, true)[0], MouseButtons.Left, 1, 0, 0));
+                return (T)Ui.Get<SplitContainer>(main, "splitContainer1").Panel2.Controls[0];
+            });
+        }
+
+        /// <summary>Types into a box and tabs out of it.</summary>
+        private static void Type(Control page, string box, string text)
+        {
+            Ui.Do(() =>
+            {
+                Ui.Get<TextBox>(page, box).Text = text;
+                Ui.Invoke(page, box + "_Leave", page, EventArgs.Empty);
+            });
+        }
+
+        private static string Text(Control page, string box)
+        {
+            return Ui.Call(() => Ui.Get<Control>(page, box).Text);
+        }
+
+        /// <summary>Types into a grid cell and commits the edit.</summary>
+        private static void Cell(Control page, string grid, int row, int col, string text)
+        {
+            Ui.Do(() =>
+            {
+                DataGridView dgv = Ui.Get<DataGridView>(page, grid);
+                dgv.CurrentCell = dgv[col, row];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = text;
+                dgv.EndEdit();
+            });
+        }
+
+        private static string Cell(Control page, string grid, int row, int col)
+        {
+            return Ui.Call(() => Convert.ToString(Ui.Get<DataGridView>(page, grid)[col, row].Value));
+        }
+
+        [Fact]
+        public void SaveAsThenOpenShowsEveryPageAgainAndAFileOfAnotherKindIsRefused()
+        {
+            UCBasePara basePara = Page<UCBasePara>("nodBasePara");
+            UCNet net = Page<UCNet>("nodNet");
+            UCFrontPanel panel = Page<UCFrontPanel>("nodFrontPanel");
+            Type(basePara, "txtID", "1234567");
+            Type(net, "txtIP", "10.1.2.3");
+            Type(panel, "txtPubLoginName", "alice");
+            Type(panel, "txtPubLoginPass", "s3cret");
+            TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
+            Ui.Do(() => tree.SelectedNode = tree.Nodes.Find("nodZone1", true)[0]);
+            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelAddDMR"));
+            string added = Ui.Call(() => (tree.SelectedNode = tree.Nodes.Find("nodZone1", true)[0].LastNode).Text);
+            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault"));
+
+            string saved = NewFile();
+            SaveAs(saved);
+            XmlDocument xml = new XmlDocument();
+            xml.Load(saved);
+            Assert.NotEqual("s3cret", xml.SelectSingleNode("/DevicePara/PanelPara/PocPassword").InnerText);
+            // Device information only comes from a repeater; the file stands in for one saved after a read.
+            xml.SelectSingleNode("/DevicePara/Version/HwVersion").InnerText = "V2.5";
+            string read = NewFile();
+            xml.Save(read);
+
+            Type(basePara, "txtID", "7654321");
+            Type(net, "txtIP", "10.9.9.9");
+            Type(panel, "txtPubLoginPass", "other");
+            Ui.Do(() => tree.SelectedNode = tree.Nodes.Find("nodZone1", true)[0].FirstNode);
+            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault"));
+
+            Open(read);
+            Assert.Equal("V2.5", Text(Page<UCDeviceInfo>("nodDeviceInfo"), "txtHwVersion"));
+            Assert.Equal("1234567", Text(basePara, "txtID"));
+            Assert.Equal("10.1.2.3", Text(net, "txtIP"));
+            Assert.Equal(new[] { "alice", "s3cret" }, new[] { Text(panel, "txtPubLoginName"), Text(panel, "txtPubLoginPass") });
+            string[] channels = Ui.Call(() => tree.Nodes.Find("nodZone1", true)[0].Nodes.Cast<TreeNode>()
+                .Select(n => n.Text + (n.NodeFont != null && n.NodeFont.Underline ? " (default)" : "")).ToArray());
+            Assert.Equal(new[] { "Channel 1", added + " (default)" }, channels);
+
+            string other = NewFile();
+            File.WriteAllText(other, "not a parameter file");
+            Open(other);
+            Assert.StartsWith("Failed to read the configuration file: ", Ui.Message());
+        }
+
+        [Fact]
+        public void GridEntriesAreSavedAndShownAgainAndTheFrontPanelOffersTheContacts()
+        {
+            UCContact contacts = Page<UCContact>("nodContact");
+            UCWhiteList whiteList = Page<UCWhiteList>("nodWhiteList");
+            UCNeighbour neighbours = Page<UCNeighbour>("nodNeighbour");
+            UCLimitGroup limitGroup = Page<UCLimitGroup>("nodLimitGrp");
+            var entries = new[] {
+                Tuple.Create<Control, string, int, int, string>(contacts, "dgvContact", 1, 1, "Alice"),
+                Tuple.Create<Control, string, int, int, string>(contacts, "dgvContact", 1, 2, "100"),
+                Tuple.Create<Control, string, int, int, string>(contacts, "dgvContact", 1, 3, "Private Call"),
+                Tuple.Create<Control, string, int, int, string>(whiteList, "dgvAddr", 0, 1, "10"),
+                Tuple.Create<Control, string, int, int, string>(whiteList, "dgvAddr", 0, 2, "20"),
+                Tuple.Create<Control, string, int, int, string>(neighbours, "dgvIp", 0, 1, "192.168.1.7"),
+                Tuple.Create<Control, string, int, int, string>(limitGroup, "dgvLimitGrp", 0, 1, "500") };
+            foreach (var e in entries)
+            {
+                Cell(e.Item1, e.Item2, e.Item3, e.Item4, e.Item5);
+            }
+            UCFrontPanel panel = Page<UCFrontPanel>("nodFrontPanel");
+            ComboBox txContact = Ui.Get<ComboBox>(panel, "cmbCallTxContact");
+            Assert.Equal(new[] { "All Call", "Alice" }, Ui.Call(() => txContact.Items.Cast<string>().ToArray()));
+            Ui.Do(() => txContact.SelectedIndex = 1);
+
+            string saved = NewFile();
+            SaveAs(saved);
+            foreach (var e in entries)
+            {
+                Cell(e.Item1, e.Item2, e.Item3, e.Item4, "");
+            }
+            Ui.Do(() => txContact.SelectedIndex = 0);
+
+            Open(saved);
+            Assert.Equal(entries.Select(e => e.Item5), entries.Select(e => Cell(e.Item1, e.Item2, e.Item3, e.Item4)));
+            Assert.Equal("Alice", Ui.Call(() => txContact.SelectedItem));
+        }
+    }
+}
