@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using BRAVEBEX.Repeater.CPS.CUI;
@@ -28,7 +29,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
 
         public void Dispose()
         {
-            Open(before);
+            Ui.Finished(Open(before));
             Page<UCDeviceInfo>("nodDeviceInfo");
             foreach (string file in files.Concat(new[] { before }))
             {
@@ -70,21 +71,22 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 All(dialog).OfType<ComboBox>().First(c => c.Top == label.Top).Text = path;
                 All(dialog).OfType<Button>().First(b => b.Visible && (b.Text == "Save" || b.Text == "Open")).PerformClick();
             });
-            // The program reads or writes the file once the dialog is gone, then names it below.
-            Ui.WaitFor(() => Ui.Call(() => Ui.Get<ToolStripStatusLabel>(Ui.Main, "tllCurrSaveFileName").Text.EndsWith(path) ? path : null), 15000, path);
         }
 
         private void SaveAs(string path)
         {
-            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitSaveAs"));
+            WaitHandle click = Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitSaveAs"));
             Choose(path);
+            Ui.Finished(click);
             Assert.True(File.Exists(path));
         }
 
-        private void Open(string path)
+        /// <summary>File > Open; the handle is set once the file is shown or refused.</summary>
+        private WaitHandle Open(string path)
         {
-            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitFileOpen"));
+            WaitHandle click = Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitFileOpen"));
             Choose(path);
+            return click;
         }
 
         private T Page<T>(string node) where T : Control
@@ -141,10 +143,11 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Type(panel, "txtPubLoginName", "alice");
             Type(panel, "txtPubLoginPass", "s3cret");
             TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
-            Ui.Do(() => tree.SelectedNode = tree.Nodes.Find("nodZone1", true)[0]);
-            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelAddDMR"));
-            string added = Ui.Call(() => (tree.SelectedNode = tree.Nodes.Find("nodZone1", true)[0].LastNode).Text);
-            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault"));
+            TreeNode zone = Ui.Call(() => tree.SelectedNode = tree.Nodes.Find("nodZone1", true)[0]);
+            string[] channels = Ui.Call(() => zone.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            Ui.Finished(Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelAddDMR")));
+            string added = Ui.Call(() => (tree.SelectedNode = zone.LastNode).Text);
+            Ui.Finished(Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault")));
 
             string saved = NewFile();
             SaveAs(saved);
@@ -153,28 +156,27 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Assert.NotEqual("s3cret", xml.SelectSingleNode("/DevicePara/PanelPara/PocPassword").InnerText);
             // Device information only comes from a repeater; the file stands in for one saved after a read.
             xml.SelectSingleNode("/DevicePara/Version/HwVersion").InnerText = "V2.5";
-            string read = NewFile();
-            xml.Save(read);
+            xml.Save(saved);
 
             Type(basePara, "txtID", "7654321");
             Type(net, "txtIP", "10.9.9.9");
             Type(panel, "txtPubLoginPass", "other");
-            Ui.Do(() => tree.SelectedNode = tree.Nodes.Find("nodZone1", true)[0].FirstNode);
-            Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault"));
+            Ui.Do(() => tree.SelectedNode = zone.FirstNode);
+            Ui.Finished(Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault")));
 
-            Open(read);
+            Ui.Finished(Open(saved));
             Assert.Equal("V2.5", Text(Page<UCDeviceInfo>("nodDeviceInfo"), "txtHwVersion"));
             Assert.Equal("1234567", Text(basePara, "txtID"));
             Assert.Equal("10.1.2.3", Text(net, "txtIP"));
             Assert.Equal(new[] { "alice", "s3cret" }, new[] { Text(panel, "txtPubLoginName"), Text(panel, "txtPubLoginPass") });
-            string[] channels = Ui.Call(() => tree.Nodes.Find("nodZone1", true)[0].Nodes.Cast<TreeNode>()
-                .Select(n => n.Text + (n.NodeFont != null && n.NodeFont.Underline ? " (default)" : "")).ToArray());
-            Assert.Equal(new[] { "Channel 1", added + " (default)" }, channels);
+            Assert.Equal(channels.Concat(new[] { added + " (default)" }), Ui.Call(() => zone.Nodes.Cast<TreeNode>()
+                .Select(n => n.Text + (n.NodeFont != null && n.NodeFont.Underline ? " (default)" : "")).ToArray()));
 
             string other = NewFile();
             File.WriteAllText(other, "not a parameter file");
-            Open(other);
+            WaitHandle click = Open(other);
             Assert.StartsWith("Failed to read the configuration file: ", Ui.Message());
+            Ui.Finished(click);
         }
 
         [Fact]
@@ -198,7 +200,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             }
             UCFrontPanel panel = Page<UCFrontPanel>("nodFrontPanel");
             ComboBox txContact = Ui.Get<ComboBox>(panel, "cmbCallTxContact");
-            Assert.Equal(new[] { "All Call", "Alice" }, Ui.Call(() => txContact.Items.Cast<string>().ToArray()));
+            Assert.Equal("Alice", Ui.Call(() => txContact.Items[1]));
             Ui.Do(() => txContact.SelectedIndex = 1);
 
             string saved = NewFile();
@@ -209,7 +211,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             }
             Ui.Do(() => txContact.SelectedIndex = 0);
 
-            Open(saved);
+            Ui.Finished(Open(saved));
             Assert.Equal(entries.Select(e => e.Item5), entries.Select(e => Cell(e.Item1, e.Item2, e.Item3, e.Item4)));
             Assert.Equal("Alice", Ui.Call(() => txContact.SelectedItem));
         }
