@@ -21,21 +21,28 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             }
         }
 
+        /// <summary>
+        /// The tree's nodes and the page in front, as Ui.Main found them when the program had just
+        /// started; later tests change both.
+        /// </summary>
+        public static string[] Describe(FrmMain main)
+        {
+            TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
+            SplitContainer split = Ui.Get<SplitContainer>(main, "splitContainer1");
+            return All(tree.Nodes).Select(n => n.Name + "=" + n.Text).Concat(new[] { split.Panel2.Controls[0].GetType().Name }).ToArray();
+        }
+
         [Fact]
         public void MainWindowOpensWithTheParameterTreeAndItsPages()
         {
             FrmMain main = Ui.Main;
-            TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
-            // Opening a file (ParaFileTests) renames the channel nodes nodChnl + a running key.
-            string[] nodes = Ui.Call(() => All(tree.Nodes).Select(n => (n.Name.StartsWith("nodChnl") ? "nodChnl1" : n.Name) + "=" + n.Text).ToArray());
             Assert.Equal(new[] { "nodRoot=Repeater", "nodDeviceInfo=Device Information", "nodBasePara=Basic Parameters",
                 "nodNet=Network", "nodNeighbour=Neighbor Repeaters", "nodWhiteList=White List", "nodChannelList=Channels",
                 "nodZone1=Zone 1", "nodChnl1=Channel 1", "nodContact=Contacts", "nodFrontPanel=Front Panel",
-                "nodLimitGrp=Group Restriction" }, nodes);
+                "nodLimitGrp=Group Restriction", "UCDeviceInfo" }, Ui.AtStart);
 
+            TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
             SplitContainer split = Ui.Get<SplitContainer>(main, "splitContainer1");
-            Assert.IsType<UCDeviceInfo>(Ui.Call(() => split.Panel2.Controls[0]));
-
             // Each node brings its own page to the front, as a click on it does.
             var pages = new Dictionary<string, System.Type> {
                 { "nodNet", typeof(UCNet) }, { "nodNeighbour", typeof(UCNeighbour) }, { "nodZone1", typeof(UCZone) },
@@ -44,6 +51,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             {
                 Control front = Ui.Call(() =>
                 {
+                    // Opening a file renames the channel nodes nodChnl + a running key.
                     TreeNode node = tree.Nodes.Find(page.Key, true).FirstOrDefault() ?? tree.Nodes.Find("nodZone1", true)[0].FirstNode;
                     Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
                     return split.Panel2.Controls[0];

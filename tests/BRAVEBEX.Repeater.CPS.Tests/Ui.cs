@@ -15,6 +15,9 @@ namespace BRAVEBEX.Repeater.CPS.Tests
     {
         private static FrmMain main;
 
+        /// <summary>What the main window showed once started (StartTests.Describe).</summary>
+        public static string[] AtStart;
+
         public static FrmMain Main
         {
             get
@@ -29,6 +32,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                     // As the LocalPort setting would: a port of its own, so that no other copy of
                     // the program on this machine takes the replies meant for this one.
                     PublicVar.LocalPort = StandIn.FreePort();
+                    AtStart = Call(() => StartTests.Describe(main));
                 }
                 return main;
             }
