@@ -92,21 +92,21 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             return WaitFor(() => Call(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)), 15000, typeof(T).Name);
         }
 
-        /// <summary>Waits for a message box, answers it and returns its text.</summary>
+        /// <summary>
+        /// Waits for a message box, answers it and returns its text once the box's modal loop has
+        /// ended, so the code that showed it has gone on before the test does.
+        /// </summary>
         public static string Message(DialogResult answer = DialogResult.OK, int timeout = 15000)
         {
-            return WaitFor(() => Call(() =>
+            Form box = WaitFor(() => Call(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)), timeout, "a message box");
+            string text = Call(() =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (box == null)
-                {
-                    return null;
-                }
-                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                 box.DialogResult = answer;
                 box.Close();
-                return text;
-            }), timeout, "a message box");
+                return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            });
+            WaitFor(() => Call(() => box.Modal ? null : box), timeout, "the message box to close");
+            return text;
         }
 
         /// <summary>A private field of a form or control, such as one of its controls.</summary>
