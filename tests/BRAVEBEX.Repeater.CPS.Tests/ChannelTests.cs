@@ -209,20 +209,18 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         [Fact]
         public void AnEditOnAChannelPageShowsInTheZoneGridWhenThePageIsLeft()
         {
-            TreeNode first = Ui.Call(() => zone.FirstNode);
-            Control page = Open(first);
+            TreeNode node = Add();
+            Control page = Open(node);
             TextBox rx = Ui.Get<TextBox>(page, "txtRxFreq");
-            string before = Ui.Call(() => rx.Text);
-            Action<string> typeAndLeave = text =>
+            Ui.Do(() =>
             {
-                Ui.Do(() => rx.Text = text);
-                Ui.Do(() => Ui.Invoke(page, "txtRxFreq_Leave", rx, EventArgs.Empty));
-                Ui.Do(() => Ui.Invoke(page, "UCChannelDMR_Leave", page, EventArgs.Empty));
-            };
+                rx.Text = "433.125";
+                Ui.Invoke(page, "txtRxFreq_Leave", rx, EventArgs.Empty);
+                Ui.Invoke(page, "UCChannelDMR_Leave", page, EventArgs.Empty);
+            });
 
-            typeAndLeave("433.125");
-            Assert.Equal(new[] { Ui.Call(() => first.Text), "433.125" }, Ui.Call(() => new[] { grid.Rows[0].Cells[1].Value.ToString(), grid.Rows[0].Cells[3].Value.ToString() }));
-            typeAndLeave(before);
+            Assert.Equal(new[] { Ui.Call(() => node.Text), "433.125" }, Ui.Call(() => new[] { grid.Rows[grid.Rows.Count - 1].Cells[1].Value.ToString(), grid.Rows[grid.Rows.Count - 1].Cells[3].Value.ToString() }));
+            Delete(node);
         }
 
         [Fact]

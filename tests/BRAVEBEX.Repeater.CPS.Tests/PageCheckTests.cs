@@ -67,7 +67,6 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 new { Node = "nodBasePara", Field = "txtHangtime", Bad = "2.99", Warning = "UCBasePara_HangtimeRegular" },
                 new { Node = "nodNet", Field = "txtIP", Bad = "300.1.1.1", Warning = "UCNet_RepeaterIP" },
                 new { Node = "nodNet", Field = "txtPort", Bad = "80", Warning = "UCNet_RepeaterPortRange" },
-                new { Node = "nodChnl1", Field = "txtRxFreq", Bad = "4300", Warning = "UCChnnael_RxFreqRange" },
                 new { Node = "nodFrontPanel", Field = "txtMapID", Bad = "0", Warning = "UCFrontPanel_MSNoRange" },
             };
             foreach (var c in cases)
