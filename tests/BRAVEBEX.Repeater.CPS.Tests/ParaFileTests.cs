@@ -156,6 +156,10 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Assert.NotEqual("s3cret", xml.SelectSingleNode("/DevicePara/PanelPara/PocPassword").InnerText);
             // Device information only comes from a repeater; the file stands in for one saved after a read.
             xml.SelectSingleNode("/DevicePara/Version/HwVersion").InnerText = "V2.5";
+            // PDT and PDT/analog channels are not offered by the menu; they come in from a file.
+            XmlNodeList modes = xml.SelectNodes("/DevicePara/Channels/Channel/ChannelMode");
+            modes[0].InnerText = "6";
+            modes[modes.Count - 1].InnerText = "4";
             xml.Save(saved);
 
             Type(basePara, "txtID", "7654321");
@@ -171,6 +175,8 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Assert.Equal(new[] { "alice", "s3cret" }, new[] { Text(panel, "txtPubLoginName"), Text(panel, "txtPubLoginPass") });
             Assert.Equal(channels.Concat(new[] { added + " (default)" }), Ui.Call(() => zone.Nodes.Cast<TreeNode>()
                 .Select(n => n.Text + (n.NodeFont != null && n.NodeFont.Underline ? " (default)" : "")).ToArray()));
+            Assert.IsType<UCChannelPDTAna>(Page<Control>(Ui.Call(() => zone.FirstNode.Name)));
+            Assert.IsType<UCChannelPDT>(Page<Control>(Ui.Call(() => zone.LastNode.Name)));
 
             string other = NewFile();
             File.WriteAllText(other, "not a parameter file");
