@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BRAVEBEX.Repeater.CPS.Tests
+{
+    /// <summary>
+    /// Device > update, Device > log and the engineering parameters behind Help > About, run
+    /// against the stand-in.
+    /// </summary>
+    [Collection("program")]
+    public class UpdateLogEngineeringTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "cps-i5-" + Guid.NewGuid().ToString("N"));
+
+        public UpdateLogEngineeringTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+            files.ForEach(File.Delete);
+        }
+
+        /// <summary>
+        /// Files to pick are made in the temp folder itself, which outlives the test, since the
+        /// file dialog remembers the folder of the last pick for every Mono program.
+        /// </summary>
+        private readonly List<string> files = new List<string>();
+
+        private string NewFile(string name, int size)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetFileName(dir) + "-" + name);
+            files.Add(path);
+            byte[] data = new byte[size];
+            new Random(size).NextBytes(data);
+            File.WriteAllBytes(path, data);
+            return path;
+        }
+
+        /// <summary>Mono shows the file and folder dialogs as a Form of this type.</summary>
+        private static Form Dialog()
+        {
+            return Ui.WaitFor(() => Ui.Call(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)), 15000, "a file or folder dialog");
+        }
+
+        /// <summary>
+        /// Types the file's folder into the open-file dialog's name box and clicks Open, which goes
+        /// there (the remembered folder may be gone), then types the file's full path and clicks Open.
+        /// </summary>
+        private static void PickFile(FileDialog fileDialog, string path)
+        {
+            Form dialog = Dialog();
+            ComboBox name = FileDialogControl<ComboBox>(fileDialog, "fileNameComboBox");
+            Button open = FileDialogControl<Button>(fileDialog, "openSaveButton");
+            Ui.Do(() => { name.Text = Path.GetDirectoryName(path); open.PerformClick(); name.Text = path; });
+            Ui.Click(open);
+            Ui.WaitFor(() => Ui.Call(() => dialog.Visible ? null : ""), 15000, "the file dialog to close");
+        }
+
+        private static T FileDialogControl<T>(FileDialog fileDialog, string name)
+        {
+            return (T)typeof(FileDialog).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(fileDialog);
+        }
+
+        /// <summary>Walks the folder dialog's tree from My Computer down to path, selects it and clicks OK.</summary>
+        private static void PickFolder(string path)
+        {
+            Form dialog = Dialog();
+            Ui.Do(() =>
+            {
+                TreeView tree = dialog.Controls.OfType<TreeView>().First();
+                TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "My Computer");
+                node.Expand();
+                node = node.Nodes.Cast<TreeNode>().First(n => "/".Equals(n.Tag));
+                foreach (string part in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    node.Expand();
+                    node = node.Nodes.Cast<TreeNode>().First(n => n.Text == part);
+                }
+                tree.SelectedNode = node;
+            });
+            Ui.Click(Ui.Call(() => dialog.Controls.OfType<Button>().First(b => b.Text == "OK")));
+            Ui.WaitFor(() => Ui.Call(() => dialog.Visible ? null : ""), 15000, "the folder dialog to close");
+        }
+
+        /// <summary>Connects, then waits until the connect dialog has returned, which enables the Device menu.</summary>
+        private static void Connect(StandIn repeater)
+        {
+            Assert.Equal("Connected to the repeater.", repeater.Connect());
+            Ui.WaitFor(() => Ui.Call(() => Application.OpenForms.OfType<FrmConnectionNet>().Any(f => f.Visible) ? null : ""), 15000, "the connect dialog to close");
+        }
+
+        /// <summary>Closes a modal form and waits until its dialog loop has ended.</summary>
+        private static void Close(Form form)
+        {
+            Ui.Do(() => form.Close());
+            Ui.WaitFor(() => Ui.Call(() => form.Visible ? null : ""), 15000, "the form to close");
+        }
+
+        [Fact]
+        public void UpdateZipsThePickedFilesSendsThemInBlocksAndShowsTheVerdict()
+        {
+            using (StandIn repeater = new StandIn())
+            {
+                Connect(repeater);
+                string[] zipsBefore = Directory.GetFiles(Application.StartupPath, "*.zip");
+                Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceUpdate"));
+                FrmProgramUpdate form = Ui.Form<FrmProgramUpdate>();
+                try
+                {
+                    foreach (string file in new[] { NewFile("app.bin", 3000), NewFile("app.conf", 100) })
+                    {
+                        Ui.Click(Ui.Get<Button>(form, "btnSelectFile"));
+                        PickFile(Ui.Get<OpenFileDialog>(form, "openFileDialog1"), file);
+                    }
+                    Ui.Click(Ui.Get<Button>(form, "btnUpdate"));
+                    Assert.Equal("The upgrade completed successfully.", Ui.Message());
+
+                    // The archive is written beside the program.
+                    string[] zips = Directory.GetFiles(Application.StartupPath, "*.zip").Except(zipsBefore).ToArray();
+                    Assert.Single(zips);
+                    File.Delete(zips[0]);
+
+                    // Archive and sources together above 12 MB are refused before anything is sent.
+                    Ui.Click(Ui.Get<Button>(form, "btnClear"));
+                    Ui.Click(Ui.Get<Button>(form, "btnSelectFile"));
+                    PickFile(Ui.Get<OpenFileDialog>(form, "openFileDialog1"), NewFile("big.bin", 7 * 1024 * 1024));
+                    Ui.Click(Ui.Get<Button>(form, "btnUpdate"));
+                    Assert.Equal("The update files are too large (12 MB at most in total).", Ui.Message());
+                }
+                finally
+                {
+                    Close(form);
+                    foreach (string zip in Directory.GetFiles(Application.StartupPath, "*.zip").Except(zipsBefore))
+                    {
+                        File.Delete(zip);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void AnUpdateBlockOutOfSequenceGetsTheRepeatersFailureVerdict()
+        {
+            using (StandIn repeater = new StandIn())
+            {
+                Connect(repeater);
+                Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceUpdate"));
+                FrmProgramUpdate form = Ui.Form<FrmProgramUpdate>();
+                try
+                {
+                    // The last block of two, with no first block before it, built and sent the
+                    // way the form sends its blocks.
+                    string zip = Path.Combine(dir, "update.zip");
+                    Ui.Do(() =>
+                    {
+                        byte[] block = (byte[])Ui.Invoke(form, "packetFile", new byte[100], 1, 2, 100, zip, 7u);
+                        RxTxProtal.Instance.sendIndicate(new List<NERouter> { PublicVar.RepeaterRouter }, block, true, 20000);
+                    });
+                    Assert.Equal("The upgrade failed.", Ui.Message());
+                }
+                finally
+                {
+                    Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void LogFetchWritesTheRepeatersLogIntoThePickedFolderAndMovesTheProgressBar()
+        {
+            using (StandIn repeater = new StandIn())
+            {
+                Connect(repeater);
+                // Enough served requests that the stand-in's log takes several blocks.
+                using (System.Net.Sockets.UdpClient udp = new System.Net.Sockets.UdpClient())
+                {
+                    for (int i = 0; i < 30; i++)
+                    {
+                        udp.Send(new byte[2], 2, "127.0.0.1", repeater.Port);
+                    }
+                }
+                PublicVar.logSavePath = null;
+                Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceLog"));
+                FrmLogGet form = Ui.Form<FrmLogGet>();
+                try
+                {
+                    // With no folder picked, nothing is sent: the log fetched below holds no
+                    // earlier log request.
+                    Ui.Click(Ui.Get<Button>(form, "btnGetLog"));
+
+                    Ui.Click(Ui.Get<Button>(form, "btnSelectDir"));
+                    PickFolder(dir);
+                    Ui.WaitFor(() => Text(form, "txtSavaDir") == dir ? "" : null, 15000, "the picked folder");
+                    Ui.Click(Ui.Get<Button>(form, "btnGetLog"));
+                    Assert.Equal("The log was retrieved successfully.", Ui.Message());
+
+                    string log = File.ReadAllText(Path.Combine(dir, "standin.log"));
+                    Assert.True(log.Length > 2048);
+                    Assert.Contains(" 0x044C connect, challenge ", log);
+                    Assert.DoesNotContain(" 0x0454 ", log);
+                    ProgressBar bar = Ui.Get<ProgressBar>(form, "progressBar1");
+                    Assert.Equal(new[] { (log.Length + 1023) / 1024, (log.Length + 1023) / 1024 }, Ui.Call(() => new[] { bar.Maximum, bar.Value }));
+                }
+                finally
+                {
+                    Close(form);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Help > About, types the key sequence the About box watches for, then enters password in
+        /// the engineering password dialog, which is returned.
+        /// </summary>
+        private static FrmPremiumPasswdInput OpenEngineering(string password)
+        {
+            Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitHelpAbout"));
+            FrmAbout about = Ui.Form<FrmAbout>();
+            foreach (byte key in Ui.Call(() => Ui.Get<byte[]>(about, "companyName")))
+            {
+                Ui.Do(() => Ui.Invoke(about, "OnKeyPress", new KeyPressEventArgs((char)key)));
+            }
+            FrmPremiumPasswdInput input = Ui.Form<FrmPremiumPasswdInput>();
+            Type(input, "txtPassword", password);
+            Ui.Click(Ui.Get<Button>(input, "btnOK"));
+            return input;
+        }
+
+        private static void Type(Form form, string box, string text)
+        {
+            Ui.Do(() => Ui.Get<TextBox>(form, box).Text = text);
+        }
+
+        private static string Text(Form form, string box)
+        {
+            return Ui.Call(() => Ui.Get<TextBox>(form, box).Text);
+        }
+
+        [Fact]
+        public void EngineeringParametersReadFromTheRepeaterAndWriteBackAfterTheFieldChecks()
+        {
+            using (StandIn repeater = new StandIn())
+            {
+                Connect(repeater);
+                OpenEngineering("");
+                FrmPremiumPara para = Ui.Form<FrmPremiumPara>();
+                try
+                {
+                    Ui.Click(Ui.Get<Button>(para, "btnRead"));
+                    Assert.Equal("Parameters read successfully.", Ui.Message());
+                    Assert.Equal(new[] { "3000", "300", "0100", "400" }, new[] { Text(para, "txtSyncPeakMax"), Text(para, "txtTailToneLen"), Text(para, "txtVocode1"), Text(para, "txtDigitSqlInLevel") });
+
+                    Type(para, "txtSyncPeakMax", "2500");
+                    Type(para, "txtTailToneLen", "90");
+                    Ui.Click(Ui.Get<Button>(para, "btnWrite"));
+                    Assert.Equal("尾音发送时长必须是60毫秒的整数倍，请重新输入！", Ui.Message());
+
+                    Type(para, "txtTailToneLen", "120");
+                    Ui.Click(Ui.Get<Button>(para, "btnWrite"));
+                    Assert.Equal("Parameters written successfully.", Ui.Message());
+
+                    Type(para, "txtSyncPeakMax", "");
+                    Ui.Click(Ui.Get<Button>(para, "btnRead"));
+                    Assert.Equal("Parameters read successfully.", Ui.Message());
+                    Assert.Equal(new[] { "2500", "120" }, new[] { Text(para, "txtSyncPeakMax"), Text(para, "txtTailToneLen") });
+                }
+                finally
+                {
+                    Close(para);
+                }
+            }
+        }
+
+        [Fact]
+        public void OnlyTheEngineeringPasswordSetInTheWindowOpensItAfterwards()
+        {
+            string stored = AppConfigTool.getValue(FrmPremiumPasswdSet.PremiumPasswdKey);
+            using (StandIn repeater = new StandIn())
+            {
+                try
+                {
+                    Connect(repeater);
+                    AppConfigTool.SetValue(FrmPremiumPasswdSet.PremiumPasswdKey, "");
+                    OpenEngineering("");
+                    FrmPremiumPara para = Ui.Form<FrmPremiumPara>();
+                    Ui.Click(Ui.Get<Button>(para, "btnSetPassword"));
+                    FrmPremiumPasswdSet set = Ui.Form<FrmPremiumPasswdSet>();
+                    Type(set, "txtPassword", "Eng42");
+                    Type(set, "txtPassword2", "Eng42");
+                    Ui.Click(Ui.Get<Button>(set, "btnOK"));
+                    Ui.WaitFor(() => Ui.Call(() => set.Visible ? null : ""), 15000, "the password to be set");
+                    Close(para);
+
+                    FrmPremiumPasswdInput input = OpenEngineering("");
+                    Assert.Equal("Read password check failed.", Ui.Message());
+                    Type(input, "txtPassword", "Eng43");
+                    Ui.Click(Ui.Get<Button>(input, "btnOK"));
+                    Assert.Equal("Read password check failed.", Ui.Message());
+                    Type(input, "txtPassword", "Eng42");
+                    Ui.Click(Ui.Get<Button>(input, "btnOK"));
+                    Close(Ui.Form<FrmPremiumPara>());
+                }
+                finally
+                {
+                    System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+                    config.AppSettings.Settings.Remove(FrmPremiumPasswdSet.PremiumPasswdKey);
+                    if (stored != null)
+                    {
+                        config.AppSettings.Settings.Add(FrmPremiumPasswdSet.PremiumPasswdKey, stored);
+                    }
+                    config.Save();
+                }
+            }
+        }
+    }
+}
