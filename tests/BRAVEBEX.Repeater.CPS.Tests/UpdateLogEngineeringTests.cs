@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,17 +51,19 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         }
 
         /// <summary>
-        /// Types the file's folder into the open-file dialog's name box and clicks Open, which goes
-        /// there (the remembered folder may be gone), then types the file's full path and clicks Open.
+        /// Clicks select, types the file's folder into the open-file dialog's name box and clicks
+        /// Open, which goes there (the remembered folder may be gone), then types the file's full
+        /// path and clicks Open.
         /// </summary>
-        private static void PickFile(FileDialog fileDialog, string path)
+        private static void PickFile(Button select, FileDialog fileDialog, string path)
         {
-            Form dialog = Dialog();
+            WaitHandle click = Ui.Click(select);
+            Dialog();
             ComboBox name = FileDialogControl<ComboBox>(fileDialog, "fileNameComboBox");
             Button open = FileDialogControl<Button>(fileDialog, "openSaveButton");
             Ui.Do(() => { name.Text = Path.GetDirectoryName(path); open.PerformClick(); name.Text = path; });
             Ui.Click(open);
-            Ui.WaitFor(() => Ui.Call(() => dialog.Visible ? null : ""), 15000, "the file dialog to close");
+            Ui.Finished(click);
         }
 
         private static T FileDialogControl<T>(FileDialog fileDialog, string name)
@@ -68,9 +71,13 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             return (T)typeof(FileDialog).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(fileDialog);
         }
 
-        /// <summary>Walks the folder dialog's tree from My Computer down to path, selects it and clicks OK.</summary>
-        private static void PickFolder(string path)
+        /// <summary>
+        /// Clicks select, walks the folder dialog's tree from My Computer down to path, selects it
+        /// and clicks OK.
+        /// </summary>
+        private static void PickFolder(Button select, string path)
         {
+            WaitHandle click = Ui.Click(select);
             Form dialog = Dialog();
             Ui.Do(() =>
             {
@@ -86,21 +93,14 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 tree.SelectedNode = node;
             });
             Ui.Click(Ui.Call(() => dialog.Controls.OfType<Button>().First(b => b.Text == "OK")));
-            Ui.WaitFor(() => Ui.Call(() => dialog.Visible ? null : ""), 15000, "the folder dialog to close");
+            Ui.Finished(click);
         }
 
-        /// <summary>Connects, then waits until the connect dialog has returned, which enables the Device menu.</summary>
-        private static void Connect(StandIn repeater)
-        {
-            Assert.Equal("Connected to the repeater.", repeater.Connect());
-            Ui.WaitFor(() => Ui.Call(() => Application.OpenForms.OfType<FrmConnectionNet>().Any(f => f.Visible) ? null : ""), 15000, "the connect dialog to close");
-        }
-
-        /// <summary>Closes a modal form and waits until its dialog loop has ended.</summary>
-        private static void Close(Form form)
+        /// <summary>Closes a modal form and waits for the click that opened it to return.</summary>
+        private static void Close(Form form, WaitHandle click)
         {
             Ui.Do(() => form.Close());
-            Ui.WaitFor(() => Ui.Call(() => form.Visible ? null : ""), 15000, "the form to close");
+            Ui.Finished(click);
         }
 
         [Fact]
@@ -108,16 +108,15 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         {
             using (StandIn repeater = new StandIn())
             {
-                Connect(repeater);
+                Assert.Equal("Connected to the repeater.", repeater.Connect());
                 string[] zipsBefore = Directory.GetFiles(Application.StartupPath, "*.zip");
-                Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceUpdate"));
+                WaitHandle menu = Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceUpdate"));
                 FrmProgramUpdate form = Ui.Form<FrmProgramUpdate>();
                 try
                 {
                     foreach (string file in new[] { NewFile("app.bin", 3000), NewFile("app.conf", 100) })
                     {
-                        Ui.Click(Ui.Get<Button>(form, "btnSelectFile"));
-                        PickFile(Ui.Get<OpenFileDialog>(form, "openFileDialog1"), file);
+                        PickFile(Ui.Get<Button>(form, "btnSelectFile"), Ui.Get<OpenFileDialog>(form, "openFileDialog1"), file);
                     }
                     Ui.Click(Ui.Get<Button>(form, "btnUpdate"));
                     Assert.Equal("The upgrade completed successfully.", Ui.Message());
@@ -129,14 +128,13 @@ namespace BRAVEBEX.Repeater.CPS.Tests
 
                     // Archive and sources together above 12 MB are refused before anything is sent.
                     Ui.Click(Ui.Get<Button>(form, "btnClear"));
-                    Ui.Click(Ui.Get<Button>(form, "btnSelectFile"));
-                    PickFile(Ui.Get<OpenFileDialog>(form, "openFileDialog1"), NewFile("big.bin", 7 * 1024 * 1024));
+                    PickFile(Ui.Get<Button>(form, "btnSelectFile"), Ui.Get<OpenFileDialog>(form, "openFileDialog1"), NewFile("big.bin", 7 * 1024 * 1024));
                     Ui.Click(Ui.Get<Button>(form, "btnUpdate"));
                     Assert.Equal("The update files are too large (12 MB at most in total).", Ui.Message());
                 }
                 finally
                 {
-                    Close(form);
+                    Close(form, menu);
                     foreach (string zip in Directory.GetFiles(Application.StartupPath, "*.zip").Except(zipsBefore))
                     {
                         File.Delete(zip);
@@ -150,8 +148,8 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         {
             using (StandIn repeater = new StandIn())
             {
-                Connect(repeater);
-                Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceUpdate"));
+                Assert.Equal("Connected to the repeater.", repeater.Connect());
+                WaitHandle menu = Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceUpdate"));
                 FrmProgramUpdate form = Ui.Form<FrmProgramUpdate>();
                 try
                 {
@@ -167,7 +165,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 }
                 finally
                 {
-                    Close(form);
+                    Close(form, menu);
                 }
             }
         }
@@ -177,7 +175,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         {
             using (StandIn repeater = new StandIn())
             {
-                Connect(repeater);
+                Assert.Equal("Connected to the repeater.", repeater.Connect());
                 // Enough served requests that the stand-in's log takes several blocks.
                 using (System.Net.Sockets.UdpClient udp = new System.Net.Sockets.UdpClient())
                 {
@@ -187,7 +185,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                     }
                 }
                 PublicVar.logSavePath = null;
-                Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceLog"));
+                WaitHandle menu = Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceLog"));
                 FrmLogGet form = Ui.Form<FrmLogGet>();
                 try
                 {
@@ -195,9 +193,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                     // earlier log request.
                     Ui.Click(Ui.Get<Button>(form, "btnGetLog"));
 
-                    Ui.Click(Ui.Get<Button>(form, "btnSelectDir"));
-                    PickFolder(dir);
-                    Ui.WaitFor(() => Text(form, "txtSavaDir") == dir ? "" : null, 15000, "the picked folder");
+                    PickFolder(Ui.Get<Button>(form, "btnSelectDir"), dir);
                     Ui.Click(Ui.Get<Button>(form, "btnGetLog"));
                     Assert.Equal("The log was retrieved successfully.", Ui.Message());
 
@@ -210,18 +206,18 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 }
                 finally
                 {
-                    Close(form);
+                    Close(form, menu);
                 }
             }
         }
 
         /// <summary>
         /// Help > About, types the key sequence the About box watches for, then enters password in
-        /// the engineering password dialog, which is returned.
+        /// the engineering password dialog and clicks OK; returns the menu click.
         /// </summary>
-        private static FrmPremiumPasswdInput OpenEngineering(string password)
+        private static WaitHandle OpenEngineering(string password)
         {
-            Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitHelpAbout"));
+            WaitHandle menu = Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitHelpAbout"));
             FrmAbout about = Ui.Form<FrmAbout>();
             foreach (byte key in Ui.Call(() => Ui.Get<byte[]>(about, "companyName")))
             {
@@ -230,7 +226,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             FrmPremiumPasswdInput input = Ui.Form<FrmPremiumPasswdInput>();
             Type(input, "txtPassword", password);
             Ui.Click(Ui.Get<Button>(input, "btnOK"));
-            return input;
+            return menu;
         }
 
         private static void Type(Form form, string box, string text)
@@ -248,8 +244,8 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         {
             using (StandIn repeater = new StandIn())
             {
-                Connect(repeater);
-                OpenEngineering("");
+                Assert.Equal("Connected to the repeater.", repeater.Connect());
+                WaitHandle menu = OpenEngineering("");
                 FrmPremiumPara para = Ui.Form<FrmPremiumPara>();
                 try
                 {
@@ -273,7 +269,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 }
                 finally
                 {
-                    Close(para);
+                    Close(para, menu);
                 }
             }
         }
@@ -286,26 +282,27 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             {
                 try
                 {
-                    Connect(repeater);
+                    Assert.Equal("Connected to the repeater.", repeater.Connect());
                     AppConfigTool.SetValue(FrmPremiumPasswdSet.PremiumPasswdKey, "");
-                    OpenEngineering("");
+                    WaitHandle menu = OpenEngineering("");
                     FrmPremiumPara para = Ui.Form<FrmPremiumPara>();
-                    Ui.Click(Ui.Get<Button>(para, "btnSetPassword"));
+                    WaitHandle setClick = Ui.Click(Ui.Get<Button>(para, "btnSetPassword"));
                     FrmPremiumPasswdSet set = Ui.Form<FrmPremiumPasswdSet>();
                     Type(set, "txtPassword", "Eng42");
                     Type(set, "txtPassword2", "Eng42");
                     Ui.Click(Ui.Get<Button>(set, "btnOK"));
-                    Ui.WaitFor(() => Ui.Call(() => set.Visible ? null : ""), 15000, "the password to be set");
-                    Close(para);
+                    Ui.Finished(setClick);
+                    Close(para, menu);
 
-                    FrmPremiumPasswdInput input = OpenEngineering("");
+                    menu = OpenEngineering("");
                     Assert.Equal("Read password check failed.", Ui.Message());
+                    FrmPremiumPasswdInput input = Ui.Form<FrmPremiumPasswdInput>();
                     Type(input, "txtPassword", "Eng43");
                     Ui.Click(Ui.Get<Button>(input, "btnOK"));
                     Assert.Equal("Read password check failed.", Ui.Message());
                     Type(input, "txtPassword", "Eng42");
                     Ui.Click(Ui.Get<Button>(input, "btnOK"));
-                    Close(Ui.Form<FrmPremiumPara>());
+                    Close(Ui.Form<FrmPremiumPara>(), menu);
                 }
                 finally
                 {
