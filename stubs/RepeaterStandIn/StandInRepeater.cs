@@ -1,6 +1,6 @@
 /*
- * The stand-in repeater's state and its answer to each UDP request, following
- * /work/shared/gaps/protocol.md. It holds the connect challenge, the read and write password
+ * The stand-in repeater's state and its answer to each UDP request, as the program's network link
+ * sends and reads them. It holds the connect challenge, the read and write password
  * contents (null when none is set), the parameter read-back pair ReadRsp/ReadRsp2 and the
  * engineering block as plain little-endian bytes, the firmware blocks being received, and a record
  * of the requests served, which it hands out as its log file. Message layouts, marshaling, the body
