@@ -59,16 +59,6 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Ui.Message(DialogResult.OK);
         }
 
-        /// <summary>A left click on the node; returns the page brought to the front.</summary>
-        private Control Open(TreeNode node)
-        {
-            return Ui.Call(() =>
-            {
-                Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
-                return Ui.Get<SplitContainer>(main, "splitContainer1").Panel2.Controls[0];
-            });
-        }
-
         private string[] GridNames()
         {
             return Ui.Call(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
@@ -105,7 +95,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             {
                 TreeNode node = Add(page.Key);
                 added.Add(node);
-                Assert.IsType(page.Value, Open(node));
+                Assert.IsType(page.Value, Ui.Page(node));
                 Assert.Equal(Ui.Call(() => node.Text), GridNames().Last());
             }
 
@@ -125,7 +115,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         public void DeletingAChannelAsksFirstThenRemovesItsNodePageAndRow()
         {
             TreeNode node = Add();
-            UserControl page = (UserControl)Open(node);
+            UserControl page = (UserControl)Ui.Page(node);
 
             RightClick(node, "mitChannelDelete");
             Assert.Equal(PublicVar.RM.GetString("FrmMain_DeleteChannel"), Ui.Message(DialogResult.Cancel));
@@ -134,14 +124,14 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Delete(node);
             Assert.True(Ui.Call(() => page.IsDisposed));
             Assert.DoesNotContain(Ui.Call(() => node.Text), GridNames());
-            Assert.Same(zonePage, Open(zone));
+            Assert.Same(zonePage, Ui.Page(zone));
         }
 
         [Fact]
         public void RenamingAChannelInTheTreeRetitlesItsPage()
         {
             TreeNode node = Add("mitChannelAddAnalog");
-            Open(node);
+            Ui.Page(node);
             RightClick(node, "mitChannelRename");
             Ui.Do(() =>
             {
@@ -150,7 +140,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             });
 
             Assert.Equal("Uplink", Ui.Call(() => node.Text));
-            Assert.Equal("Uplink", Ui.Call(() => Ui.Get<Label>(Open(node), "lblTitle").Text));
+            Assert.Equal("Uplink", Ui.Call(() => Ui.Get<Label>(Ui.Page(node), "lblTitle").Text));
             Delete(node);
         }
 
@@ -197,7 +187,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         public void DoubleClickingAZoneGridRowOpensThatChannel()
         {
             TreeNode node = Add("mitChannelAddDMRAna");
-            Open(zone);
+            Ui.Page(zone);
             Ui.Do(() => Ui.Invoke(zonePage, "dgvChannels_CellMouseDoubleClick", grid,
                 new DataGridViewCellMouseEventArgs(1, grid.Rows.Count - 1, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
 
@@ -210,7 +200,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         public void AnEditOnAChannelPageShowsInTheZoneGridWhenThePageIsLeft()
         {
             TreeNode node = Add();
-            Control page = Open(node);
+            Control page = Ui.Page(node);
             TextBox rx = Ui.Get<TextBox>(page, "txtRxFreq");
             Ui.Do(() =>
             {
@@ -229,7 +219,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             var nodes = new List<TreeNode> { Ui.Call(() => zone.FirstNode), Add("mitChannelAddAnalog"), Add("mitChannelAddDMRAna"), Add("mitChannelAddDMRPDT") };
             foreach (TreeNode node in nodes)
             {
-                Control page = Open(node);
+                Control page = Ui.Page(node);
                 TextBox tx = Ui.Get<TextBox>(page, "txtTxFreq");
                 string good = Ui.Call(() => tx.Text);
                 Ui.Do(() => tx.Text = "99");

@@ -21,17 +21,6 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             tree = Ui.Get<TreeView>(main, "tvwParaList");
         }
 
-        /// <summary>Clicks the node and returns its page.</summary>
-        private Control Open(string node)
-        {
-            return Ui.Call(() =>
-            {
-                TreeNode found = tree.Nodes.Find(node, true)[0];
-                Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(found, MouseButtons.Left, 1, 0, 0));
-                return Ui.Get<SplitContainer>(main, "splitContainer1").Panel2.Controls[0];
-            });
-        }
-
         /// <summary>Types text into the page's box and leaves it, as Tab does; returns the warning, if any.</summary>
         private string Leave(Control page, string field, string text)
         {
@@ -71,7 +60,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             };
             foreach (var c in cases)
             {
-                Control page = Open(c.Node);
+                Control page = Ui.Page(c.Node);
                 string good = Ui.Call(() => Ui.Get<TextBox>(page, c.Field).Text);
                 Assert.Equal(Text(c.Warning), Leave(page, c.Field, c.Bad));
                 Ui.Do(() => Ui.Get<TextBox>(page, c.Field).Text = good);
@@ -89,7 +78,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             };
             foreach (var c in cases)
             {
-                Control page = Open(c.Node);
+                Control page = Ui.Page(c.Node);
                 Assert.Equal(Text(c.Warning), EndEdit(page, c.Grid, c.Row, c.Column, c.Bad));
                 EndEdit(page, c.Grid, c.Row, c.Column, null);
             }
@@ -98,7 +87,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         [Fact]
         public void ASaveStartedWhileABadValueStandsIsHeldBack()
         {
-            Control net = Open("nodNet");
+            Control net = Ui.Page("nodNet");
             TextBox ip = Ui.Get<TextBox>(net, "txtIP");
             string good = Ui.Call(() => ip.Text);
             Ui.Do(() => { ip.Focus(); ip.Text = "10.0.0.256"; });
@@ -108,7 +97,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             NothingOpens();
             Ui.Do(() => { ip.Text = good; tree.Focus(); });
 
-            Control neighbours = Open("nodNeighbour");
+            Control neighbours = Ui.Page("nodNeighbour");
             DataGridView grid = Ui.Get<DataGridView>(neighbours, "dgvIp");
             Ui.Do(() =>
             {

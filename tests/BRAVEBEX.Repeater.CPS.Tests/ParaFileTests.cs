@@ -30,7 +30,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         public void Dispose()
         {
             Ui.Finished(Open(before));
-            Page<UCDeviceInfo>("nodDeviceInfo");
+            Ui.Page("nodDeviceInfo");
             foreach (string file in files.Concat(new[] { before }))
             {
                 File.Delete(file);
@@ -64,7 +64,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         /// <summary>Types a full path into Mono's file dialog and presses Save or Open.</summary>
         private static void Choose(string path)
         {
-            Form dialog = Ui.WaitFor(() => Ui.Call(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)), 15000, "a file dialog");
+            Form dialog = Ui.FileDialog();
             Ui.Do(() =>
             {
                 Label label = All(dialog).OfType<Label>().First(l => l.Text == "File name:");
@@ -87,16 +87,6 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             WaitHandle click = Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitFileOpen"));
             Choose(path);
             return click;
-        }
-
-        private T Page<T>(string node) where T : Control
-        {
-            return Ui.Call(() =>
-            {
-                TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
-                Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.Nodes.Find(node, true)[0], MouseButtons.Left, 1, 0, 0));
-                return (T)Ui.Get<SplitContainer>(main, "splitContainer1").Panel2.Controls[0];
-            });
         }
 
         /// <summary>Types into a box and tabs out of it.</summary>
@@ -135,9 +125,9 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         [Fact]
         public void SaveAsThenOpenShowsEveryPageAgainAndAFileOfAnotherKindIsRefused()
         {
-            UCBasePara basePara = Page<UCBasePara>("nodBasePara");
-            UCNet net = Page<UCNet>("nodNet");
-            UCFrontPanel panel = Page<UCFrontPanel>("nodFrontPanel");
+            UCBasePara basePara = (UCBasePara)Ui.Page("nodBasePara");
+            UCNet net = (UCNet)Ui.Page("nodNet");
+            UCFrontPanel panel = (UCFrontPanel)Ui.Page("nodFrontPanel");
             Type(basePara, "txtID", "1234567");
             Type(net, "txtIP", "10.1.2.3");
             Type(panel, "txtPubLoginName", "alice");
@@ -169,14 +159,14 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Ui.Finished(Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault")));
 
             Ui.Finished(Open(saved));
-            Assert.Equal("V2.5", Text(Page<UCDeviceInfo>("nodDeviceInfo"), "txtHwVersion"));
+            Assert.Equal("V2.5", Text((UCDeviceInfo)Ui.Page("nodDeviceInfo"), "txtHwVersion"));
             Assert.Equal("1234567", Text(basePara, "txtID"));
             Assert.Equal("10.1.2.3", Text(net, "txtIP"));
             Assert.Equal(new[] { "alice", "s3cret" }, new[] { Text(panel, "txtPubLoginName"), Text(panel, "txtPubLoginPass") });
             Assert.Equal(channels.Concat(new[] { added + " (default)" }), Ui.Call(() => zone.Nodes.Cast<TreeNode>()
                 .Select(n => n.Text + (n.NodeFont != null && n.NodeFont.Underline ? " (default)" : "")).ToArray()));
-            Assert.IsType<UCChannelPDTAna>(Page<Control>(Ui.Call(() => zone.FirstNode.Name)));
-            Assert.IsType<UCChannelPDT>(Page<Control>(Ui.Call(() => zone.LastNode.Name)));
+            Assert.IsType<UCChannelPDTAna>(Ui.Page(Ui.Call(() => zone.FirstNode.Name)));
+            Assert.IsType<UCChannelPDT>(Ui.Page(Ui.Call(() => zone.LastNode.Name)));
 
             string other = NewFile();
             File.WriteAllText(other, "not a parameter file");
@@ -188,10 +178,10 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         [Fact]
         public void GridEntriesAreSavedAndShownAgainAndTheFrontPanelOffersTheContacts()
         {
-            UCContact contacts = Page<UCContact>("nodContact");
-            UCWhiteList whiteList = Page<UCWhiteList>("nodWhiteList");
-            UCNeighbour neighbours = Page<UCNeighbour>("nodNeighbour");
-            UCLimitGroup limitGroup = Page<UCLimitGroup>("nodLimitGrp");
+            UCContact contacts = (UCContact)Ui.Page("nodContact");
+            UCWhiteList whiteList = (UCWhiteList)Ui.Page("nodWhiteList");
+            UCNeighbour neighbours = (UCNeighbour)Ui.Page("nodNeighbour");
+            UCLimitGroup limitGroup = (UCLimitGroup)Ui.Page("nodLimitGrp");
             var entries = new[] {
                 Tuple.Create<Control, string, int, int, string>(contacts, "dgvContact", 1, 1, "Alice"),
                 Tuple.Create<Control, string, int, int, string>(contacts, "dgvContact", 1, 2, "100"),
@@ -204,7 +194,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             {
                 Cell(e.Item1, e.Item2, e.Item3, e.Item4, e.Item5);
             }
-            UCFrontPanel panel = Page<UCFrontPanel>("nodFrontPanel");
+            UCFrontPanel panel = (UCFrontPanel)Ui.Page("nodFrontPanel");
             ComboBox txContact = Ui.Get<ComboBox>(panel, "cmbCallTxContact");
             Assert.Equal("Alice", Ui.Call(() => txContact.Items[1]));
             Ui.Do(() => txContact.SelectedIndex = 1);

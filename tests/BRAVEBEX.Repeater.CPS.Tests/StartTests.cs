@@ -42,20 +42,14 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 "nodLimitGrp=Group Restriction", "UCDeviceInfo" }, Ui.AtStart);
 
             TreeView tree = Ui.Get<TreeView>(main, "tvwParaList");
-            SplitContainer split = Ui.Get<SplitContainer>(main, "splitContainer1");
             // Each node brings its own page to the front, as a click on it does.
             var pages = new Dictionary<string, System.Type> {
                 { "nodNet", typeof(UCNet) }, { "nodNeighbour", typeof(UCNeighbour) }, { "nodZone1", typeof(UCZone) },
                 { "nodChnl1", typeof(UCChannelDMR) }, { "nodFrontPanel", typeof(UCFrontPanel) }, { "nodLimitGrp", typeof(UCLimitGroup) } };
             foreach (var page in pages)
             {
-                Control front = Ui.Call(() =>
-                {
-                    // Opening a file renames the channel nodes nodChnl + a running key.
-                    TreeNode node = tree.Nodes.Find(page.Key, true).FirstOrDefault() ?? tree.Nodes.Find("nodZone1", true)[0].FirstNode;
-                    Ui.Invoke(main, "tvwParaList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
-                    return split.Panel2.Controls[0];
-                });
+                // Opening a file renames the channel nodes nodChnl + a running key.
+                Control front = Ui.Page(Ui.Call(() => tree.Nodes.Find(page.Key, true).FirstOrDefault() ?? tree.Nodes.Find("nodZone1", true)[0].FirstNode));
                 Assert.IsType(page.Value, front);
                 Assert.True(Ui.Call(() => front.Visible && front.Dock == DockStyle.Fill));
             }

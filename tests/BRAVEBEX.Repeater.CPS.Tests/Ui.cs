@@ -92,6 +92,27 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             return WaitFor(() => Call(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)), 15000, typeof(T).Name);
         }
 
+        /// <summary>A left click on the tree node; returns the page it brings to the front.</summary>
+        public static Control Page(TreeNode node)
+        {
+            return Call(() =>
+            {
+                Invoke(Main, "tvwParaList_NodeMouseClick", Get<TreeView>(Main, "tvwParaList"), new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                return Get<SplitContainer>(Main, "splitContainer1").Panel2.Controls[0];
+            });
+        }
+
+        public static Control Page(string node)
+        {
+            return Page(Call(() => Get<TreeView>(Main, "tvwParaList").Nodes.Find(node, true)[0]));
+        }
+
+        /// <summary>Mono shows the file and folder dialogs as a Form of this type.</summary>
+        public static Form FileDialog()
+        {
+            return WaitFor(() => Call(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)), 15000, "a file or folder dialog");
+        }
+
         /// <summary>
         /// Waits for a message box, answers it and returns its text once the box's modal loop has
         /// ended, so the code that showed it has gone on before the test does.

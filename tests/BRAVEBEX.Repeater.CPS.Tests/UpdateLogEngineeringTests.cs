@@ -44,12 +44,6 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             return path;
         }
 
-        /// <summary>Mono shows the file and folder dialogs as a Form of this type.</summary>
-        private static Form Dialog()
-        {
-            return Ui.WaitFor(() => Ui.Call(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)), 15000, "a file or folder dialog");
-        }
-
         /// <summary>
         /// Clicks select, types the file's folder into the open-file dialog's name box and clicks
         /// Open, which goes there (the remembered folder may be gone), then types the file's full
@@ -58,7 +52,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         private static void PickFile(Button select, FileDialog fileDialog, string path)
         {
             WaitHandle click = Ui.Click(select);
-            Dialog();
+            Ui.FileDialog();
             ComboBox name = FileDialogControl<ComboBox>(fileDialog, "fileNameComboBox");
             Button open = FileDialogControl<Button>(fileDialog, "openSaveButton");
             Ui.Do(() => { name.Text = Path.GetDirectoryName(path); open.PerformClick(); name.Text = path; });
@@ -78,7 +72,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         private static void PickFolder(Button select, string path)
         {
             WaitHandle click = Ui.Click(select);
-            Form dialog = Dialog();
+            Form dialog = Ui.FileDialog();
             Ui.Do(() =>
             {
                 TreeView tree = dialog.Controls.OfType<TreeView>().First();
