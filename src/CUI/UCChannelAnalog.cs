@@ -45,6 +45,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         public void SetTitle(string title)
         {
             lblTitle.Text = title;
+            txtChanName.Text = title;
+            _configPara.Name = title;
+            UCChannelAnalog_Leave(this, EventArgs.Empty);
         }
 
         /// <summary>

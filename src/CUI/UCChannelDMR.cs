@@ -50,11 +50,14 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 
 		/// <summary>
 		/// Load copies this title into the default channel name, so a title set before Load names
-		/// the channel.
+		/// the channel; after Load it renames the record, the name box and the zone grid row.
 		/// </summary>
 		public void SetTitle(string title)
 		{
 			lblTitle.Text = title;
+			txtChanName.Text = title;
+			_configPara.Name = title;
+			UCChannelDMR_Leave(this, EventArgs.Empty);
 		}
 
 		private void UCChannelDMR_Load(object sender, EventArgs e)

@@ -43,11 +43,15 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 
         /// <summary>
         /// Load copies this heading into the default record's Name, so a title set before Load
-        /// becomes the default channel name.
+        /// becomes the default channel name; after Load it renames the record, the name box and the
+        /// zone grid row.
         /// </summary>
         public void SetTitle(string title)
         {
             this.lblTitle.Text = title;
+            this.txtChanName.Text = title;
+            this._configPara.Name = title;
+            UCChannelDMRAna_Leave(this, EventArgs.Empty);
         }
 
         private void UCChannelDMRAna_Load(object sender, EventArgs e)

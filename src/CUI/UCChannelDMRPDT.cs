@@ -47,6 +47,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         public void SetTitle(string title)
         {
             this.lblTitle.Text = title;
+            this.txtChanName.Text = title;
+            _configPara.Name = title;
+            UCChannelDMRPDT_Leave(this, EventArgs.Empty);
         }
 
         private void UCChannelDMRPDT_Load(object sender, EventArgs e)

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using BRAVEBEX.Repeater.CPS.CUI;
 using Xunit;
 
@@ -141,6 +143,14 @@ namespace BRAVEBEX.Repeater.CPS.Tests
 
             Assert.Equal("Uplink", Ui.Call(() => node.Text));
             Assert.Equal("Uplink", Ui.Call(() => Ui.Get<Label>(Ui.Page(node), "lblTitle").Text));
+            Assert.Equal("Uplink", Ui.Call(() => Ui.Get<TextBox>(Ui.Page(node), "txtChanName").Text));
+            Assert.Equal("Uplink", GridNames().Last());
+            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cxf");
+            ParaFileTests.SaveAs(saved);
+            XmlDocument xml = new XmlDocument();
+            xml.Load(saved);
+            File.Delete(saved);
+            Assert.Equal("Uplink", xml.SelectNodes("/DevicePara/Channels/Channel").Cast<XmlElement>().Last().GetAttribute("Name"));
             Delete(node);
         }
 

@@ -73,9 +73,9 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             });
         }
 
-        private void SaveAs(string path)
+        internal static void SaveAs(string path)
         {
-            WaitHandle click = Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitSaveAs"));
+            WaitHandle click = Ui.Click(Ui.Get<ToolStripMenuItem>(Ui.Main, "mitSaveAs"));
             Choose(path);
             Ui.Finished(click);
             Assert.True(File.Exists(path));
