@@ -145,7 +145,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             Assert.Equal("Uplink", Ui.Call(() => Ui.Get<Label>(Ui.Page(node), "lblTitle").Text));
             Assert.Equal("Uplink", Ui.Call(() => Ui.Get<TextBox>(Ui.Page(node), "txtChanName").Text));
             Assert.Equal("Uplink", GridNames().Last());
-            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cxf");
+            string saved = ParaFileTests.Temp();
             ParaFileTests.SaveAs(saved);
             XmlDocument xml = new XmlDocument();
             xml.Load(saved);

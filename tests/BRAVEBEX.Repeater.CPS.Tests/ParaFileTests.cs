@@ -37,7 +37,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             }
         }
 
-        private static string Temp()
+        internal static string Temp()
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cxf");
         }
