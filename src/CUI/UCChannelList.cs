@@ -1,7 +1,7 @@
 /*
  * A user control that shows channel zones in a read-only grid and can reapply its localized
  * resources at run time. Loading fills the grid with one localized zone row, and ApplyLanguange
- * walks every child control recursively.
+ * walks every child control recursively, then the grid's columns and the zone row.
  */
 using System;
 using System.ComponentModel;
@@ -39,6 +39,16 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             {
                 crm.ApplyResources(ctrl, ctrl.Name);
                 loadResource(crm, ctrl);
+            }
+            // Grid columns are not controls, so their header texts are reapplied here, and the
+            // zone row gets its name in the new language.
+            foreach (DataGridViewColumn col in dgvZones.Columns)
+            {
+                crm.ApplyResources(col, col.Name);
+            }
+            foreach (DataGridViewRow row in dgvZones.Rows)
+            {
+                row.Cells[1].Value = PublicVar.RM.GetString("UCChannelList_Zone1");
             }
         }
 

@@ -293,6 +293,11 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                 resources.ApplyResources(con, con.Name);
                 loadResource(resources, con);
             }         
+            // Grid columns are not controls, so their header texts are reapplied here.
+            foreach (DataGridViewColumn col in dgvContact.Columns)
+            {
+                resources.ApplyResources(col, col.Name);
+            }
         }
 
         /// <summary>

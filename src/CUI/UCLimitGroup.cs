@@ -286,6 +286,11 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                 crmUCLimitGroup.ApplyResources(item, item.Name);
                 this.loadResource(crmUCLimitGroup, item);
             }
+            // Grid columns are not controls, so their header texts are reapplied here.
+            foreach (DataGridViewColumn col in dgvLimitGrp.Columns)
+            {
+                crmUCLimitGroup.ApplyResources(col, col.Name);
+            }
         }
 
         /// <summary>

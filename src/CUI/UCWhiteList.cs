@@ -273,6 +273,11 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                 resource.ApplyResources(c, c.Name);
                 loadResource(resource, c);
             }
+            // Grid columns are not controls, so their header texts are reapplied here.
+            foreach (DataGridViewColumn col in dgvAddr.Columns)
+            {
+                resource.ApplyResources(col, col.Name);
+            }
         }
 
         private void loadResource(ComponentResourceManager crm, Control control)

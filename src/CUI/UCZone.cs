@@ -498,14 +498,18 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
 
         /// <summary>
         /// Reads the resources for UCZone and applies each one by the matching control's Name. Each
-        /// top-level control is handled, then loadResource walks its children. Grid columns and
-        /// menu items are not controls, so this walk does not reach them.
+        /// top-level control is handled, then loadResource walks its children. Grid columns are
+        /// not controls, so their header texts are reapplied after the walk; menu items are not
+        /// reached.
         /// </summary>
         public void ApplyLanguange() {
             ComponentResourceManager crm = new ComponentResourceManager(typeof(UCZone));
             foreach(Control control in this.Controls) {
                 crm.ApplyResources(control, control.Name);
                 loadResource(crm, control);
+            }
+            foreach(DataGridViewColumn col in dgvChannels.Columns) {
+                crm.ApplyResources(col, col.Name);
             }
         }
 
