@@ -658,9 +658,10 @@ namespace BRAVEBEX.Repeater.CPS
         {
             /// <summary>
             /// Same fields in the same order as MSG_PARACFG_Run_ConnRsp through u8AuthCfgTimeInfo,
-            /// without the password flags and reserved bytes that follow them there.
+            /// without the password flags and reserved bytes that follow them there, so its body
+            /// is 204 bytes.
             /// </summary>
-            public const int NOHEADERLENGTH = 208;
+            public const int NOHEADERLENGTH = 204;
 
             public OSP_MSG_HEADER struMsgHeader;
 
