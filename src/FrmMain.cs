@@ -1576,12 +1576,12 @@ namespace BRAVEBEX.Repeater.CPS
                 foreach (ChannelPara chanl in devicePara.Channels)
                 {
                     if (PublicVar.RType == RepeaterType.SingleFreq && (chanl.ChannelMode == 1 || chanl.ChannelMode == 2 || chanl.ChannelMode == 3
-                        || chanl.ChannelMode == 5 || chanl.ChannelMode == 6))
+                        || chanl.ChannelMode == 4 || chanl.ChannelMode == 5 || chanl.ChannelMode == 6))
                     {
                         continue;
                     }
 
-                    if (PublicVar.RType == RepeaterType.Mesh && (chanl.ChannelMode == 1 || chanl.ChannelMode == 2 || chanl.ChannelMode == 3 || chanl.ChannelMode == 4 || chanl.ChannelMode == 5 || chanl.ChannelMode == 6))
+                    if (PublicVar.RType == RepeaterType.Mesh && (chanl.ChannelMode == 1 || chanl.ChannelMode == 2 || chanl.ChannelMode == 3 || chanl.ChannelMode == 5 || chanl.ChannelMode == 6))
                     {
                         continue;
                     }
