@@ -67,7 +67,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         /// <summary>
         /// Hashes only TargetNO, in line with Equals, so equal routes fall into the same bucket; a
-        /// null route hashes to 0.
+        /// null route or a null TargetNO hashes to 0.
         /// </summary>
         public int GetHashCode(NERouter router)
         {
@@ -78,7 +78,7 @@ namespace BRAVEBEX.Repeater.CPS
             }
 
             //Get hash code for the TargetNO field.  
-            return router.TargetNO.GetHashCode();
+            return router.TargetNO == null ? 0 : router.TargetNO.GetHashCode();
         }
     }
 }

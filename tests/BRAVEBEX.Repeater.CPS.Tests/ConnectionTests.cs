@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +17,12 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 Assert.Equal("127.0.0.1", PublicVar.RepeaterIP);
                 Assert.True(Ui.Call(() => Ui.Get<ToolStripMenuItem>(Ui.Main, "mitDeviceRead").Enabled));
             }
+        }
+
+        [Fact]
+        public void RoutesWithNoTargetNumberCountAsOneRoute()
+        {
+            Assert.Single(new[] { new NERouter(), new NERouter { TargetIP = "127.0.0.1" } }.Distinct(new NERouterComparer()));
         }
 
         [Fact]
