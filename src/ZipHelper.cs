@@ -1,8 +1,8 @@
 /*
  * Packs a list of files into one zip archive and unpacks an archive into a directory, both through
  * SharpZipLib streams. ZipFile stores each file flat under its own file name, so folder structure
- * is not kept. UnZipFile writes each file entry under the destination directory and skips entries
- * that are folders or that would resolve outside it.
+ * is not kept. UnZipFile writes each file entry under the destination directory, creating its
+ * folders, and skips entries that are folders or that would resolve outside it.
  */
 using System;
 using System.Collections.Generic;
@@ -86,7 +86,9 @@ namespace BRAVEBEX.Repeater.CPS
                             continue;
                         }
 
-                        // An existing file at the path is overwritten.
+                        // An entry inside a folder gets that folder created first. An existing file at
+                        // the path is overwritten.
+                        Directory.CreateDirectory(Path.GetDirectoryName(destPath));
                         using (FileStream fsOut = File.Create(destPath))
                         {
                             int buffSize = 2048;

@@ -138,6 +138,20 @@ namespace BRAVEBEX.Repeater.CPS.Tests
         }
 
         [Fact]
+        public void UnzippingAnArchiveCreatesTheFoldersOfItsEntries()
+        {
+            string zip = dir + ".zip";
+            files.Add(zip);
+            using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zipStream = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(zip)))
+            {
+                zipStream.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("fw/app.bin"));
+                zipStream.Write(new byte[] { 1, 2, 3 }, 0, 3);
+            }
+            ZipHelper.UnZipFile(zip, dir);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(dir, "fw", "app.bin")));
+        }
+
+        [Fact]
         public void AnUpdateBlockOutOfSequenceGetsTheRepeatersFailureVerdict()
         {
             using (StandIn repeater = new StandIn())
