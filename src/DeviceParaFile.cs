@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 
@@ -74,11 +75,11 @@ namespace BRAVEBEX.Repeater.CPS
 
 
             node2 = XDoc.CreateElement("MsInactiveTime");
-            node2.InnerText = devicePara.Base.MsInactiveTime.ToString();
+            node2.InnerText = devicePara.Base.MsInactiveTime.ToString(CultureInfo.InvariantCulture);
             note2.AppendChild(node2);
 
             node2 = XDoc.CreateElement("CallHangtime");
-            node2.InnerText = devicePara.Base.CallHangtime.ToString();
+            node2.InnerText = devicePara.Base.CallHangtime.ToString(CultureInfo.InvariantCulture);
             note2.AppendChild(node2);
 
             node2 = XDoc.CreateElement("MaxCallTime");
@@ -86,7 +87,7 @@ namespace BRAVEBEX.Repeater.CPS
             note2.AppendChild(node2);
 
             node2 = XDoc.CreateElement("MaxTalkTime");
-            node2.InnerText = devicePara.Base.MaxTalkTime.ToString();
+            node2.InnerText = devicePara.Base.MaxTalkTime.ToString(CultureInfo.InvariantCulture);
             note2.AppendChild(node2);
 
             node2 = XDoc.CreateElement("ZeroToneTime");
@@ -205,11 +206,11 @@ namespace BRAVEBEX.Repeater.CPS
                 xNode.SetAttribute("Name", item.Name);
 
                 XmlElement childNode = XDoc.CreateElement("TxFreq");
-                childNode.InnerText = item.TxFreq.ToString();
+                childNode.InnerText = item.TxFreq.ToString(CultureInfo.InvariantCulture);
                 xNode.AppendChild(childNode);
 
                 childNode = XDoc.CreateElement("RxFreq");
-                childNode.InnerText = item.RxFreq.ToString();
+                childNode.InnerText = item.RxFreq.ToString(CultureInfo.InvariantCulture);
                 xNode.AppendChild(childNode);
 
                 childNode = XDoc.CreateElement("ColorCode");
@@ -283,7 +284,7 @@ namespace BRAVEBEX.Repeater.CPS
                 xNode.AppendChild(childNode);
 
                 childNode = XDoc.CreateElement("MeshAssRxFreq");
-                childNode.InnerText = item.MeshAssRxFreq.ToString();
+                childNode.InnerText = item.MeshAssRxFreq.ToString(CultureInfo.InvariantCulture);
                 xNode.AppendChild(childNode);
 
                 childNode = XDoc.CreateElement("ProtocolSlot0");
@@ -455,10 +456,10 @@ namespace BRAVEBEX.Repeater.CPS
             if (nodeList.Count > 0)
             {
                 devicePara.Base.DeviceId = UInt32.Parse(nodeList[0]["DeviceId"].InnerText);
-                devicePara.Base.MsInactiveTime = float.Parse(nodeList[0]["MsInactiveTime"].InnerText);
-                devicePara.Base.CallHangtime = float.Parse(nodeList[0]["CallHangtime"].InnerText);
+                devicePara.Base.MsInactiveTime = float.Parse(nodeList[0]["MsInactiveTime"].InnerText, CultureInfo.InvariantCulture);
+                devicePara.Base.CallHangtime = float.Parse(nodeList[0]["CallHangtime"].InnerText, CultureInfo.InvariantCulture);
                 devicePara.Base.MaxCallTime = Int32.Parse(nodeList[0]["MaxCallTime"].InnerText);
-                devicePara.Base.MaxTalkTime = float.Parse(nodeList[0]["MaxTalkTime"].InnerText);
+                devicePara.Base.MaxTalkTime = float.Parse(nodeList[0]["MaxTalkTime"].InnerText, CultureInfo.InvariantCulture);
                 devicePara.Base.ZeroToneTime = Int32.Parse(nodeList[0]["ZeroToneTime"].InnerText);
                 devicePara.Base.SQLLevel = Int32.Parse(nodeList[0]["SQLLevel"].InnerText);
                 devicePara.Base.DCNo = UInt32.Parse(nodeList[0]["DCNo"].InnerText);
@@ -518,8 +519,8 @@ namespace BRAVEBEX.Repeater.CPS
             {
                 ChannelPara chanPara = new ChannelPara();
                 chanPara.Name = node.Attributes["Name"].Value;
-                chanPara.TxFreq = double.Parse(node["TxFreq"].InnerText);
-                chanPara.RxFreq = double.Parse(node["RxFreq"].InnerText);
+                chanPara.TxFreq = double.Parse(node["TxFreq"].InnerText, CultureInfo.InvariantCulture);
+                chanPara.RxFreq = double.Parse(node["RxFreq"].InnerText, CultureInfo.InvariantCulture);
                 chanPara.ColorCode = Int32.Parse(node["ColorCode"].InnerText);
                 chanPara.TxPowerLevel = Int32.Parse(node["TxPowerLevel"].InnerText);
                 chanPara.ChannelMode = Int32.Parse(node["ChannelMode"].InnerText);
@@ -545,7 +546,7 @@ namespace BRAVEBEX.Repeater.CPS
                 {
                     if (docVersion > 23)
                     {
-                        chanPara.MeshAssRxFreq = double.Parse(node["MeshAssRxFreq"].InnerText);
+                        chanPara.MeshAssRxFreq = double.Parse(node["MeshAssRxFreq"].InnerText, CultureInfo.InvariantCulture);
                     }
                     else
                     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -139,8 +140,15 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             string added = Ui.Call(() => (tree.SelectedNode = zone.LastNode).Text);
             Ui.Finished(Ui.Click(Ui.Get<ToolStripMenuItem>(main, "mitChannelSetDefault")));
 
+            // Saved where the decimal separator is a comma, opened where it is a point. A click
+            // runs in the culture of the thread that makes it.
+            DataGridView zoneGrid = Ui.Get<DataGridView>(Ui.Page("nodZone1"), "dgvChannels");
+            object[] frequencies = Ui.Call(() => zoneGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[3].Value, r.Cells[4].Value }).ToArray());
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             string saved = NewFile();
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             SaveAs(saved);
+            Thread.CurrentThread.CurrentCulture = culture;
             XmlDocument xml = new XmlDocument();
             xml.Load(saved);
             Assert.NotEqual("s3cret", xml.SelectSingleNode("/DevicePara/PanelPara/PocPassword").InnerText);
@@ -167,6 +175,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 .Select(n => n.Text + (n.NodeFont != null && n.NodeFont.Underline ? " (default)" : "")).ToArray()));
             Assert.IsType<UCChannelPDTAna>(Ui.Page(Ui.Call(() => zone.FirstNode.Name)));
             Assert.IsType<UCChannelPDT>(Ui.Page(Ui.Call(() => zone.LastNode.Name)));
+            Assert.Equal(frequencies, Ui.Call(() => zoneGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[3].Value, r.Cells[4].Value }).ToArray()));
 
             string other = NewFile();
             File.WriteAllText(other, "not a parameter file");
