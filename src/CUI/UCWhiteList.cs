@@ -73,10 +73,13 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             try
             {
                 // Copies the items, so later rebuilds by sumParas never touch the caller's lists.
+                // The copies are taken first, since the caller may pass this control's own lists.
+                List<string> starts = new List<string>(startAddrs);
+                List<string> ends = new List<string>(endAddrs);
                 _startAddrs.Clear();
-                _startAddrs.AddRange(startAddrs);
+                _startAddrs.AddRange(starts);
                 _endAddrs.Clear();
-                _endAddrs.AddRange(endAddrs);
+                _endAddrs.AddRange(ends);
 
                 for (int i = 0; i < dgvAddr.Rows.Count; i++)
                 {
