@@ -85,6 +85,11 @@ namespace BRAVEBEX.Repeater.CPS
                         string decryptPassword = Util.EncryptDES(txtPassword.Text.Trim(), "<DES_KEY>");
                         if (!decryptPassword.Equals(txtPassword.Text.Trim()))
                         {//加密后
+                            if (Encoding.UTF8.GetBytes(decryptPassword).Length > 32)
+                            {
+                                MessageBox.Show(this, PublicVar.RM.GetString("FrmPasswdSet_PwdNew"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
                             Encoding.UTF8.GetBytes(decryptPassword).CopyTo(pwdContent, 0);
                             ret = setReadWritePasswd(readWriteFlag, calcMac, 0, pwdContent);
                         }
