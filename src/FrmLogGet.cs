@@ -131,7 +131,8 @@ namespace BRAVEBEX.Repeater.CPS
             }
             catch (Exception)
             {
-               
+                progressBar1.Hide();
+                MessageBox.Show(PublicVar.RM.GetString("FrmLogGet_GetFail"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             
         }
@@ -153,7 +154,7 @@ namespace BRAVEBEX.Repeater.CPS
                 if (resp.u16BlockIndex == 0)
                 {
                     this.logFileCurrIndex = resp.u16BlockIndex;
-                    this.logFileName = System.Text.Encoding.Default.GetString(resp.u8FileName).Trim((char)0);
+                    this.logFileName = System.Text.Encoding.UTF8.GetString(resp.u8FileName).Trim((char)0);
                     this.logFileSeqNo = resp.u32SeqNo;
                     this.logFileContent.Clear();
                     // The payload is the bytes after the first 52 of the message, cut to
@@ -228,7 +229,7 @@ namespace BRAVEBEX.Repeater.CPS
                 if (resp.u16BlockIndex == 0)
                 {
                     this.logFileCurrIndex = resp.u16BlockIndex;
-                    this.logFileName = System.Text.Encoding.Default.GetString(resp.u8FileName).Trim((char)0);
+                    this.logFileName = System.Text.Encoding.UTF8.GetString(resp.u8FileName).Trim((char)0);
                     this.logFileSeqNo = resp.u32SeqNo;
                     this.logFileContent.Clear();
                     this.logFileContent.AddRange(recMsg.Skip(52).Take(resp.u16ByteCount));
@@ -335,13 +336,14 @@ namespace BRAVEBEX.Repeater.CPS
         }
 
         /// <summary>
-        /// Called after each non-final block. For the first block it sizes the bar: with 3 blocks,
-        /// Maximum becomes 3 and Value 1, then Value is 2 at block 1 and 3 in uploadOver. It then
-        /// waits up to 2000 ms for DictateResponsed to turn true.
+        /// Called after each non-final block. The first call sizes the bar, even when a later block
+        /// has already come in: with 3 blocks, Maximum becomes 3 and Value 1, then Value is 2 at
+        /// block 1 and 3 in uploadOver. It then waits up to 2000 ms for DictateResponsed to turn
+        /// true.
         /// </summary>
         private void uploadContinue(ushort blockCount)
         {
-            if (this.logFileCurrIndex == 0)
+            if (this.progressBar1.Maximum != blockCount)
             {
                 this.progressBar1.Minimum = 0;
                 this.progressBar1.Maximum = blockCount;
