@@ -61,22 +61,23 @@ namespace BRAVEBEX.Repeater.CPS
             iIndex = sFreq.IndexOf('.');
             if (iIndex == -1)
             {
-                iFreq = (long)(freqVal * Math.Pow(10, 6));
+                iFreq = (long)Math.Round(freqVal * Math.Pow(10, 6));
             }
             else
             {
                 // iCount is the number of digits after the point. For 400.0125 it is 4, so the
                 // value is scaled by 10^4 to 4000125 and then by the integer 10^2 to 400012500.
+                // The scaled value is rounded, since 136.45 × 10^2 comes out as 13644.999….
                 iCount = sFreq.Length - iIndex - 1;
-                // With more than six decimals, the value is scaled directly by 10^6 and the cast
-                // to long drops anything below one unit.
+                // With more than six decimals, the value is scaled directly by 10^6 and rounded
+                // to a whole unit.
                 if (iCount > 6)
                 {
-                    iFreq = (long)(freqVal * Math.Pow(10, 6));
+                    iFreq = (long)Math.Round(freqVal * Math.Pow(10, 6));
                 }
                 else
                 {
-                    iFreq = (long)(freqVal * Math.Pow(10, iCount));
+                    iFreq = (long)Math.Round(freqVal * Math.Pow(10, iCount));
                     iFreq *= (long)Math.Pow(10, 6 - iCount);
                 }
             }
