@@ -290,9 +290,9 @@ namespace BRAVEBEX.Repeater.CPS
                 paraWrite.u8CalcMac = new byte[32];
                 PublicVar.currRWPasswd.WriteCalcMac.CopyTo(paraWrite.u8CalcMac, 0);
                 paraWrite.u32DeviceId = ucBasePara1.ConfigPara.DeviceId;
-                paraWrite.u16MaxTalkTime = (ushort)(ucBasePara1.ConfigPara.MaxTalkTime * 1000 / 60);
-                paraWrite.u32MsInactiveTime = (uint)(ucBasePara1.ConfigPara.MsInactiveTime * 1000 / 60);
-                paraWrite.u16CallHangtime = (ushort)(ucBasePara1.ConfigPara.CallHangtime * 1000 / 60);
+                paraWrite.u16MaxTalkTime = (ushort)Math.Round(ucBasePara1.ConfigPara.MaxTalkTime * 1000 / 60);
+                paraWrite.u32MsInactiveTime = (uint)Math.Round(ucBasePara1.ConfigPara.MsInactiveTime * 1000 / 60);
+                paraWrite.u16CallHangtime = (ushort)Math.Round(ucBasePara1.ConfigPara.CallHangtime * 1000 / 60);
                 paraWrite.u16MaxCallTime = (ushort)(ucBasePara1.ConfigPara.MaxCallTime * 1000);
                 paraWrite.u16ZeroToneTime = (ushort)(ucBasePara1.ConfigPara.ZeroToneTime / 60);
                 paraWrite.u8SQLLevel = (byte)(ucBasePara1.ConfigPara.SQLLevel);
@@ -1682,9 +1682,9 @@ namespace BRAVEBEX.Repeater.CPS
             paraWrite.u8CalcMac = new byte[32];
             mac.CopyTo(paraWrite.u8CalcMac, 0);
             paraWrite.u32DeviceId = ucBasePara1.ConfigPara.DeviceId;
-            paraWrite.u16MaxTalkTime = (ushort)(ucBasePara1.ConfigPara.MaxTalkTime * 1000 / 60);
-            paraWrite.u32MsInactiveTime = (uint)(ucBasePara1.ConfigPara.MsInactiveTime * 1000 / 60);
-            paraWrite.u16CallHangtime = (ushort)(ucBasePara1.ConfigPara.CallHangtime * 1000 / 60);
+            paraWrite.u16MaxTalkTime = (ushort)Math.Round(ucBasePara1.ConfigPara.MaxTalkTime * 1000 / 60);
+            paraWrite.u32MsInactiveTime = (uint)Math.Round(ucBasePara1.ConfigPara.MsInactiveTime * 1000 / 60);
+            paraWrite.u16CallHangtime = (ushort)Math.Round(ucBasePara1.ConfigPara.CallHangtime * 1000 / 60);
             paraWrite.u16MaxCallTime = (ushort)(ucBasePara1.ConfigPara.MaxCallTime * 1000);
             paraWrite.u16ZeroToneTime = (ushort)(ucBasePara1.ConfigPara.ZeroToneTime / 60);
             paraWrite.u8SQLLevel = (byte)(ucBasePara1.ConfigPara.SQLLevel);
