@@ -28,6 +28,14 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             return Ui.Call(() => Ui.Get<TextBox>(page, "txtID").Text);
         }
 
+        /// <summary>The first channel's receive-frequency box, on the page its tree node brings up.</summary>
+        private static TextBox FirstChannelRxFreq(out Control page)
+        {
+            TreeView tree = Ui.Get<TreeView>(Ui.Main, "tvwParaList");
+            page = Ui.Page(Ui.Call(() => tree.Nodes.Find("nodZone1", true)[0].FirstNode));
+            return Ui.Get<TextBox>(page, "txtRxFreq");
+        }
+
         /// <summary>Answers FrmPasswdInput with the password and returns the message that follows.</summary>
         private static string WithPassword(string password)
         {
@@ -84,6 +92,15 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 {
                     Ui.Get<TextBox>(page, "txtID").Text = "4242";
                     Ui.Invoke(page, "txtID_Leave", page, System.EventArgs.Empty);
+                    Ui.Get<TextBox>(page, "txtHangtime").Text = "16.14";
+                    Ui.Invoke(page, "txtHangtime_Leave", page, System.EventArgs.Empty);
+                });
+                Control channel;
+                TextBox rxFreq = FirstChannelRxFreq(out channel);
+                Ui.Do(() =>
+                {
+                    rxFreq.Text = "136.45";
+                    Ui.Invoke(channel, "txtRxFreq_Leave", channel, System.EventArgs.Empty);
                 });
                 Menu("mitDeviceWrite");
                 Assert.Equal("Parameters written successfully.", Ui.Message());
@@ -91,6 +108,9 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 Ui.Do(() => Ui.Get<TextBox>(page, "txtID").Text = "1");
                 Assert.Equal("Parameters read successfully.", Read());
                 Assert.Equal("4242", ShownDeviceId());
+                Assert.Equal("16.14", Ui.Call(() => Ui.Get<TextBox>(page, "txtHangtime").Text));
+                rxFreq = FirstChannelRxFreq(out channel);
+                Assert.Equal("136.45", Ui.Call(() => rxFreq.Text));
             }
         }
 
