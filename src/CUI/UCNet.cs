@@ -92,15 +92,20 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 
                 // Only a flag of exactly 1 checks the box; 0 or any other value leaves it
                 // unchecked, and if that changes the box, its handler rewrites the flag as 0.
+                // Each group is enabled with its box here too, since an unchanged box raises no
+                // event.
                 chkVPNEnable.Checked = _configPara.VPNEnable == 1;
+                grpVPNNet.Enabled = chkVPNEnable.Checked;
                 txtVPNServerIP.Text = _configPara.VPNServerIp;
                 txtVPNIP.Text = _configPara.VPNIp;
                 txtVPNPort.Text = _configPara.VPNPort.ToString();
                 chkRetransferEnable.Checked = _configPara.RetransferEnable == 1;
+                grpRetransfer.Enabled = chkRetransferEnable.Checked;
                 txtRetransferIP.Text = _configPara.RetransferIp;
                 txtRetransferPort.Text = _configPara.RetransferPort.ToString();
 
                 chkDCEnable.Checked = _configPara.DCEnable == 1;
+                grpDC.Enabled = chkDCEnable.Checked;
                 txtDCIp.Text = _configPara.DCIp;
                 txtDCPort.Text = _configPara.DCPort.ToString();
             }

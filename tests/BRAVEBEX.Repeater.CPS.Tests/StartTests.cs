@@ -53,6 +53,13 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 Assert.IsType(page.Value, front);
                 Assert.True(Ui.Call(() => front.Visible && front.Dock == DockStyle.Fill));
             }
+
+            // A link's settings can be typed in only while its box is ticked.
+            UCNet net = Ui.Get<UCNet>(main, "ucNet1");
+            foreach (var link in new Dictionary<string, string> { { "chkVPNEnable", "grpVPNNet" }, { "chkRetransferEnable", "grpRetransfer" }, { "chkDCEnable", "grpDC" } })
+            {
+                Assert.Equal(Ui.Call(() => Ui.Get<CheckBox>(net, link.Key).Checked), Ui.Call(() => Ui.Get<GroupBox>(net, link.Value).Enabled));
+            }
         }
     }
 }
