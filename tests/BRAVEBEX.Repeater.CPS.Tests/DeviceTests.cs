@@ -28,12 +28,11 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             return Ui.Call(() => Ui.Get<TextBox>(page, "txtID").Text);
         }
 
-        /// <summary>The first channel's receive-frequency box, on the page its tree node brings up.</summary>
-        private static TextBox FirstChannelRxFreq(out Control page)
+        /// <summary>The page the first channel's tree node brings up.</summary>
+        private static Control FirstChannel()
         {
             TreeView tree = Ui.Get<TreeView>(Ui.Main, "tvwParaList");
-            page = Ui.Page(Ui.Call(() => tree.Nodes.Find("nodZone1", true)[0].FirstNode));
-            return Ui.Get<TextBox>(page, "txtRxFreq");
+            return Ui.Page(Ui.Call(() => tree.Nodes.Find("nodZone1", true)[0].FirstNode));
         }
 
         /// <summary>Answers FrmPasswdInput with the password and returns the message that follows.</summary>
@@ -95,11 +94,10 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                     Ui.Get<TextBox>(page, "txtHangtime").Text = "16.14";
                     Ui.Invoke(page, "txtHangtime_Leave", page, System.EventArgs.Empty);
                 });
-                Control channel;
-                TextBox rxFreq = FirstChannelRxFreq(out channel);
+                Control channel = FirstChannel();
                 Ui.Do(() =>
                 {
-                    rxFreq.Text = "136.45";
+                    Ui.Get<TextBox>(channel, "txtRxFreq").Text = "136.45";
                     Ui.Invoke(channel, "txtRxFreq_Leave", channel, System.EventArgs.Empty);
                 });
                 Menu("mitDeviceWrite");
@@ -109,8 +107,8 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 Assert.Equal("Parameters read successfully.", Read());
                 Assert.Equal("4242", ShownDeviceId());
                 Assert.Equal("16.14", Ui.Call(() => Ui.Get<TextBox>(page, "txtHangtime").Text));
-                rxFreq = FirstChannelRxFreq(out channel);
-                Assert.Equal("136.45", Ui.Call(() => rxFreq.Text));
+                channel = FirstChannel();
+                Assert.Equal("136.45", Ui.Call(() => Ui.Get<TextBox>(channel, "txtRxFreq").Text));
             }
         }
 

@@ -143,7 +143,8 @@ namespace BRAVEBEX.Repeater.CPS.Tests
             // Saved where the decimal separator is a comma, opened where it is a point. A click
             // runs in the culture of the thread that makes it.
             DataGridView zoneGrid = Ui.Get<DataGridView>(Ui.Page("nodZone1"), "dgvChannels");
-            object[] frequencies = Ui.Call(() => zoneGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[3].Value, r.Cells[4].Value }).ToArray());
+            Func<object[]> shownFrequencies = () => Ui.Call(() => zoneGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[3].Value, r.Cells[4].Value }).ToArray());
+            object[] frequencies = shownFrequencies();
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             string saved = NewFile();
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
@@ -175,7 +176,7 @@ namespace BRAVEBEX.Repeater.CPS.Tests
                 .Select(n => n.Text + (n.NodeFont != null && n.NodeFont.Underline ? " (default)" : "")).ToArray()));
             Assert.IsType<UCChannelPDTAna>(Ui.Page(Ui.Call(() => zone.FirstNode.Name)));
             Assert.IsType<UCChannelPDT>(Ui.Page(Ui.Call(() => zone.LastNode.Name)));
-            Assert.Equal(frequencies, Ui.Call(() => zoneGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[3].Value, r.Cells[4].Value }).ToArray()));
+            Assert.Equal(frequencies, shownFrequencies());
 
             string other = NewFile();
             File.WriteAllText(other, "not a parameter file");
