@@ -33,7 +33,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private string openFileName = string.Empty;
 
-        private int currChannelKey = -1;
+        private int defaultChannelKey = -1;
 
         private bool bVersionMatch = false;
 
@@ -368,7 +368,7 @@ namespace BRAVEBEX.Repeater.CPS
                         int key = int.Parse(theNode.Tag.ToString());
                         if (dicChannel.Keys.Contains(key))
                         {
-                            if (key == currChannelKey)
+                            if (key == defaultChannelKey)
                             {
                                 paraWrite.u8DefaultChannelIndex = (byte)n;
                             }
@@ -1589,7 +1589,7 @@ namespace BRAVEBEX.Repeater.CPS
                     ucChannelCount += 1;
                     if (n == devicePara.DefaultChanIndex)
                     {
-                        currChannelKey = ucChannelCount;
+                        defaultChannelKey = ucChannelCount;
                     }
                     TreeNode newNode = createChanNode(theNodeZone1, ucChannelCount, chanl.Name, n == devicePara.DefaultChanIndex ? true : false);
                     UserControl newChanl = createChanUC((ChannelType)chanl.ChannelMode, ucChannelCount, chanl.Name);
@@ -1760,7 +1760,7 @@ namespace BRAVEBEX.Repeater.CPS
                     int key = int.Parse(theNode.Tag.ToString());
                     if (dicChannel.Keys.Contains(key))
                     {
-                        if (key == currChannelKey)
+                        if (key == defaultChannelKey)
                         {
                             paraWrite.u8DefaultChannelIndex = (byte)n;
                         }
@@ -2237,17 +2237,17 @@ namespace BRAVEBEX.Repeater.CPS
                     dicChannel[key].RelatedUC.Dispose();
                     dicChannel.Remove(key);
                 }
-                if (key == currChannelKey)
+                if (key == defaultChannelKey)
                 {
                     TreeNode tmpNode = tvwParaList.SelectedNode.PrevNode;
                     if (tmpNode != null)
                     {
-                        currChannelKey = int.Parse(tmpNode.Tag.ToString());
+                        defaultChannelKey = int.Parse(tmpNode.Tag.ToString());
                         tmpNode.NodeFont = new Font(tvwParaList.Font, FontStyle.Underline);
                     }
                     else
                     {
-                        currChannelKey = 0;
+                        defaultChannelKey = 0;
                     }
                 }
                 TreeNode parentNode = tvwParaList.SelectedNode.Parent;
@@ -2273,8 +2273,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void mitChannelSetDefault_Click(object sender, EventArgs e)
         {
-            int key = int.Parse(tvwParaList.SelectedNode.Tag.ToString());
-            currChannelKey = key;
+            defaultChannelKey = int.Parse(tvwParaList.SelectedNode.Tag.ToString());
             foreach (TreeNode theNode in theNodeZone1.Nodes)
             {
                 if (theNode.Tag != null)
@@ -2282,7 +2281,7 @@ namespace BRAVEBEX.Repeater.CPS
                     int chanKey = int.Parse(theNode.Tag.ToString());
                     if (dicChannel.Keys.Contains(chanKey))
                     {
-                        if (chanKey == currChannelKey)
+                        if (chanKey == defaultChannelKey)
                         {
                             theNode.NodeFont = new Font(tvwParaList.Font, FontStyle.Underline);
                         }
@@ -2373,17 +2372,17 @@ namespace BRAVEBEX.Repeater.CPS
                 {
                     this.splitContainer1.Panel2.Controls.Remove(dicChannel[key].RelatedUC);
                     dicChannel[key].RelatedUC.Dispose();
-                    if (key == currChannelKey)
+                    if (key == defaultChannelKey)
                     {
                         TreeNode tmpNode = dicChannel[key].RelatedNode.PrevNode;
                         if (tmpNode != null)
                         {
-                            currChannelKey = int.Parse(tmpNode.Tag.ToString());
+                            defaultChannelKey = int.Parse(tmpNode.Tag.ToString());
                             tmpNode.NodeFont = new Font(tvwParaList.Font, FontStyle.Underline);
                         }
                         else
                         {
-                            currChannelKey = 0;
+                            defaultChannelKey = 0;
                         }
                     }
                     dicChannel[key].RelatedNode.Remove();
@@ -2402,8 +2401,7 @@ namespace BRAVEBEX.Repeater.CPS
             {
                 if (dicChannel.Keys.Contains(key))
                 {
-                    int chanKey = int.Parse(dicChannel[key].RelatedNode.Tag.ToString());
-                    currChannelKey = chanKey;
+                    defaultChannelKey = int.Parse(dicChannel[key].RelatedNode.Tag.ToString());
                     foreach (TreeNode theNode in theNodeZone1.Nodes)
                     {
                         if (theNode.Tag != null)
@@ -2411,7 +2409,7 @@ namespace BRAVEBEX.Repeater.CPS
                             int tmpKey = int.Parse(theNode.Tag.ToString());
                             if (dicChannel.Keys.Contains(tmpKey))
                             {
-                                if (tmpKey == currChannelKey)
+                                if (tmpKey == defaultChannelKey)
                                 {
                                     theNode.NodeFont = new Font(tvwParaList.Font, FontStyle.Underline);
                                 }
@@ -2686,7 +2684,7 @@ namespace BRAVEBEX.Repeater.CPS
                     int key = int.Parse(theNode.Tag.ToString());
                     if (dicChannel.Keys.Contains(key))
                     {
-                        if (key == currChannelKey)
+                        if (key == defaultChannelKey)
                         {
                             break;
                         }
