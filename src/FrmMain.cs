@@ -1000,21 +1000,21 @@ namespace BRAVEBEX.Repeater.CPS
             return node;
         }
 
-        private void enableDeviceFunc(bool flag)
+        private void enableDeviceFunc(bool enabled)
         {
-            this.mitDeviceRead.Enabled = flag;
-            this.mitDeviceWrite.Enabled = flag;
-            this.mitDeviceUpdate.Enabled = flag;
-            this.mitDeviceLog.Enabled = flag;
-            this.mitDeviceReboot.Enabled = flag;
+            this.mitDeviceRead.Enabled = enabled;
+            this.mitDeviceWrite.Enabled = enabled;
+            this.mitDeviceUpdate.Enabled = enabled;
+            this.mitDeviceLog.Enabled = enabled;
+            this.mitDeviceReboot.Enabled = enabled;
 
-            this.tbnDeviceRead.Enabled = flag;
-            this.tbnDeviceWrite.Enabled = flag;
-            this.tbnDeviceUpdate.Enabled = flag;
-            this.tbnDeviceLog.Enabled = flag;
+            this.tbnDeviceRead.Enabled = enabled;
+            this.tbnDeviceWrite.Enabled = enabled;
+            this.tbnDeviceUpdate.Enabled = enabled;
+            this.tbnDeviceLog.Enabled = enabled;
 
-            this.mitSettingPasswdRead.Enabled = flag;
-            this.mitSettingPasswdWrite.Enabled = flag;
+            this.mitSettingPasswdRead.Enabled = enabled;
+            this.mitSettingPasswdWrite.Enabled = enabled;
         }
 
         public bool waitDictateResponse(int timeOut)
@@ -1162,16 +1162,16 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessage.MSG_PARACFG_ReadWritePasswd_Rsp para = (ConfigMessage.MSG_PARACFG_ReadWritePasswd_Rsp)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessage.MSG_PARACFG_ReadWritePasswd_Rsp));
             PasswdSetRspEventHandler e = new PasswdSetRspEventHandler(this.passwdSetResult);
-            object[] pl = new object[3] { (int)para.u8Result, (int)para.u8ReadOrWrite, para.u8NonePasswd == 1 ? true : false };
+            object[] pl = new object[3] { (int)para.u8Result, (int)para.u8ReadOrWrite, para.u8NonePasswd == 1 };
             this.BeginInvoke(e, pl);
         }
 
         private void ProcRebootRsp(byte[] recMsg)
         {
             ConfigMessage.MSG_PARACFG_Run_RebootRsp para = (ConfigMessage.MSG_PARACFG_Run_RebootRsp)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessage.MSG_PARACFG_Run_RebootRsp));
-            bool flag = para.u8Result == 0 ? true : false;
+            bool succeed = para.u8Result == 0;
             RebootRspEventHandler e = new RebootRspEventHandler(rebootResult);
-            object[] pl = new object[1] { flag };
+            object[] pl = new object[1] { succeed };
             this.BeginInvoke(e, pl);
         }
 
@@ -1234,7 +1234,7 @@ namespace BRAVEBEX.Repeater.CPS
                 string agencyId = Encoding.Default.GetString(para1.u8AgencyId);
                 string authCfgTime = Encoding.Default.GetString(para1.u8AuthCfgTimeInfo);
                 VersionEventHandler e = new VersionEventHandler(this.displayVersion);
-                object[] pl = new object[3] { match, para1.u8NoneReadPasswd == 1 ? true : false, para1.u8NoneWritePasswd == 1 ? true : false };
+                object[] pl = new object[3] { match, para1.u8NoneReadPasswd == 1, para1.u8NoneWritePasswd == 1 };
                 this.BeginInvoke(e, pl);
             }
             else
@@ -1294,16 +1294,16 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessageEx.MSG_PARACFG_ReadWritePasswd_Rsp para = (ConfigMessageEx.MSG_PARACFG_ReadWritePasswd_Rsp)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessageEx.MSG_PARACFG_ReadWritePasswd_Rsp));
             PasswdSetRspEventHandler e = new PasswdSetRspEventHandler(this.passwdSetResult);
-            object[] pl = new object[3] { (int)para.u8Result, (int)para.u8ReadOrWrite, para.u8NonePasswd == 1 ? true : false };
+            object[] pl = new object[3] { (int)para.u8Result, (int)para.u8ReadOrWrite, para.u8NonePasswd == 1 };
             this.BeginInvoke(e, pl);
         }
 
         public void ProcRebootRspEx(byte[] recMsg)
         {
             ConfigMessageEx.MSG_PARACFG_Run_RebootRsp para = (ConfigMessageEx.MSG_PARACFG_Run_RebootRsp)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessageEx.MSG_PARACFG_Run_RebootRsp));
-            bool flag = para.u8Result == 0 ? true : false;
+            bool succeed = para.u8Result == 0;
             RebootRspEventHandler e = new RebootRspEventHandler(rebootResult);
-            object[] pl = new object[1] { flag };
+            object[] pl = new object[1] { succeed };
             this.BeginInvoke(e, pl);
         }
 
@@ -1366,7 +1366,7 @@ namespace BRAVEBEX.Repeater.CPS
                 string agencyId = Encoding.Default.GetString(para1.u8AgencyId);
                 string authCfgTime = Encoding.Default.GetString(para1.u8AuthCfgTimeInfo);
                 VersionEventHandler e = new VersionEventHandler(this.displayVersion);
-                object[] pl = new object[3] { match, para1.u8NoneReadPasswd == 1 ? true : false, para1.u8NoneWritePasswd == 1 ? true : false };
+                object[] pl = new object[3] { match, para1.u8NoneReadPasswd == 1, para1.u8NoneWritePasswd == 1 };
                 this.BeginInvoke(e, pl);
             }
             else
@@ -1591,7 +1591,7 @@ namespace BRAVEBEX.Repeater.CPS
                     {
                         defaultChannelKey = ucChannelCount;
                     }
-                    TreeNode newNode = createChanNode(theNodeZone1, ucChannelCount, chanl.Name, n == devicePara.DefaultChanIndex ? true : false);
+                    TreeNode newNode = createChanNode(theNodeZone1, ucChannelCount, chanl.Name, n == devicePara.DefaultChanIndex);
                     UserControl newChanl = createChanUC((ChannelType)chanl.ChannelMode, ucChannelCount, chanl.Name);
                     createChanRelated((ChannelType)chanl.ChannelMode, ucChannelCount, newNode, newChanl);
 
@@ -2608,9 +2608,9 @@ namespace BRAVEBEX.Repeater.CPS
                 ToolStripMenuItem mnuItem = (ToolStripMenuItem)item;
                 if (mnuItem.DropDownItems.Count > 0)
                 {
-                    foreach (ToolStripItem item1 in mnuItem.DropDownItems)
+                    foreach (ToolStripItem childItem in mnuItem.DropDownItems)
                     {
-                        loadResource(ctp, item1);
+                        loadResource(ctp, childItem);
                     }
                 }
             }
@@ -2623,12 +2623,11 @@ namespace BRAVEBEX.Repeater.CPS
         private void loadResource(ComponentResourceManager ctp, TreeNode item)
         {
             ctp.ApplyResources(item, item.Name);
-            TreeNode theNode = (TreeNode)item;
-            if (theNode.Nodes.Count > 0)
+            if (item.Nodes.Count > 0)
             {
-                foreach (TreeNode item1 in theNode.Nodes)
+                foreach (TreeNode childNode in item.Nodes)
                 {
-                    loadResource(ctp, item1);
+                    loadResource(ctp, childNode);
                 }
             }
         }
