@@ -230,7 +230,7 @@ namespace BRAVEBEX.Repeater.CPS
                 }
 
                 ConfigMessage.MSG_PARACFG_Run_ReadReq req = new ConfigMessage.MSG_PARACFG_Run_ReadReq();
-                req.struMsgHeader.u16MsgType = 1102;//0x044e
+                req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_REQ;
                 req.struMsgHeader.u16MsgLen = 32;
                 req.struMsgHeader.u8MsgClass = 0;
                 req.u8CalcMac = new byte[32];
@@ -284,7 +284,7 @@ namespace BRAVEBEX.Repeater.CPS
                 }
 
                 ConfigMessage.MSG_PARACFG_Run_Write paraWrite = new ConfigMessage.MSG_PARACFG_Run_Write();
-                paraWrite.struMsgHeader.u16MsgType = 1104;//0x450
+                paraWrite.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE;
                 paraWrite.struMsgHeader.u16MsgLen = 1116;//0x45C
                 paraWrite.struMsgHeader.u8MsgClass = 0;
                 paraWrite.u8CalcMac = new byte[32];
@@ -451,7 +451,7 @@ namespace BRAVEBEX.Repeater.CPS
                 System.Threading.Thread.Sleep(100);
 
                 ConfigMessage.MSG_PARACFG_Run_Write2 paraWrite2 = new ConfigMessage.MSG_PARACFG_Run_Write2();
-                paraWrite2.struMsgHeader.u16MsgType = 1126;//0x466
+                paraWrite2.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE2;
                 paraWrite2.struMsgHeader.u16MsgLen = 548;//0x224
                 paraWrite2.struMsgHeader.u8MsgClass = 0;
                 paraWrite2.u8CalcMac = new byte[32];
@@ -641,7 +641,7 @@ namespace BRAVEBEX.Repeater.CPS
                 }
 
                 ConfigMessage.MSG_PARACFG_Run_Reboot req = new ConfigMessage.MSG_PARACFG_Run_Reboot();
-                req.struMsgHeader.u16MsgType = 1110;//0x0456
+                req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_REBOOT;
                 req.struMsgHeader.u16MsgLen = 0x00;
                 req.struMsgHeader.u8MsgClass = 0;
                 RxTxProtal protal = RxTxProtal.Instance;
@@ -1040,7 +1040,7 @@ namespace BRAVEBEX.Repeater.CPS
         public void ProcessMessage(ushort recMsgType, ushort recMsgLen, byte[] recMsg, string ipport)
         {
             string hex = string.Empty;
-            if (recMsgType != 0x0455)
+            if (recMsgType != (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_UPLOAD_LOG)
             {
                 hex = BitConverter.ToString(recMsg);
             }
@@ -1058,69 +1058,69 @@ namespace BRAVEBEX.Repeater.CPS
             {
                 switch (recMsgType)
                 {
-                    case 0x044D:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_CONN_RSP:
                         if (!PublicVar.DictateResponsed)
                         {
                             this.ProcConnectRsp(recMsg);
                             PublicVar.DictateResponsed = true;
                         }
                         break;
-                    case 0x0469:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_RSP:
                         if (PublicVar.DictateResponsed == false)
                         {
                             PublicVar.DictateResponsed = true;
                             this.ProcPremiumParaReadRsp(recMsg);
                         }
                         break;
-                    case 0x044F:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP:
                         if (!PublicVar.DictateResponsed)
                         {
                             this.ProcParaReadRsp(recMsg);
                         }
                         break;
-                    case 0x0465:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP2:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                             this.ProcParaReadRsp2(recMsg);
                         }
                         break;
-                    case 0x0451://0x0451
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE_RESULT:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                             this.ProcParaWriteResult(recMsg);
                         }
                         break;
-                    case 0x046B:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE_RESULT:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                             this.ProcPremiumParaWriteResult(recMsg);
                         }
                         break;
-                    case 0x0453:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_FILE_UPDATE_RESULT:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                             this.ProcUpdateResult(recMsg);
                         }
                         break;
-                    case 0x0455:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_UPLOAD_LOG:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                             this.ProcUploadLog(recMsg);
                         }
                         break;
-                    case 0x0457:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_REBOOT_RSP:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                             this.ProcRebootRsp(recMsg);
                         }
                         break;
-                    case 0x0461:
+                    case (ushort)ConfigMessage.MessageType.O_OMPARACFG_READWRITEPASSWD_RSP:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
@@ -1651,7 +1651,7 @@ namespace BRAVEBEX.Repeater.CPS
         private bool sendParaReadReq(byte[] mac)
         {
             ConfigMessageEx.MSG_PARACFG_Run_ReadReq req = new ConfigMessageEx.MSG_PARACFG_Run_ReadReq();
-            req.struMsgHeader.u16MsgType = 1102;
+            req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_READ_REQ;
             req.struMsgHeader.u16MsgLen = 32;
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
@@ -1677,7 +1677,7 @@ namespace BRAVEBEX.Repeater.CPS
         private bool sendParaWriteReq(byte[] mac)
         {
             ConfigMessageEx.MSG_PARACFG_Run_Write paraWrite = new ConfigMessageEx.MSG_PARACFG_Run_Write();
-            paraWrite.struMsgHeader.u16MsgType = 1104;
+            paraWrite.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_WRITE;
             paraWrite.struMsgHeader.u16MsgLen = 1116;
             paraWrite.u8CalcMac = new byte[32];
             mac.CopyTo(paraWrite.u8CalcMac, 0);
@@ -1849,7 +1849,7 @@ namespace BRAVEBEX.Repeater.CPS
             System.Threading.Thread.Sleep(100);
 
             ConfigMessageEx.MSG_PARACFG_Run_Write2 paraWrite2 = new ConfigMessageEx.MSG_PARACFG_Run_Write2();
-            paraWrite2.struMsgHeader.u16MsgType = 1126;
+            paraWrite2.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_WRITE2;
             paraWrite2.struMsgHeader.u16MsgLen = 548;
             paraWrite2.u8CalcMac = new byte[32];
             mac.CopyTo(paraWrite2.u8CalcMac, 0);
@@ -1927,7 +1927,7 @@ namespace BRAVEBEX.Repeater.CPS
         private bool sendRebootReq()
         {
             ConfigMessageEx.MSG_PARACFG_Run_Reboot req = new ConfigMessageEx.MSG_PARACFG_Run_Reboot();
-            req.struMsgHeader.u16MsgType = 1110;
+            req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_REBOOT;
             req.struMsgHeader.u16MsgLen = 0x00;
 
             ConfigMessageEx.STRU_PARACFG_HEADER sendHeader = new ConfigMessageEx.STRU_PARACFG_HEADER();
