@@ -231,8 +231,8 @@ namespace BRAVEBEX.Repeater.CPS
 
                 ConfigMessage.MSG_PARACFG_Run_ReadReq req = new ConfigMessage.MSG_PARACFG_Run_ReadReq();
                 req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_REQ;
-                req.struMsgHeader.u16MsgLen = 32;
-                req.struMsgHeader.u8MsgClass = 0;
+                req.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_ReadReq.NOHEADERLENGTH;
+                req.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 req.u8CalcMac = new byte[32];
                 PublicVar.currRWPasswd.ReadCalcMac.CopyTo(req.u8CalcMac, 0);
                 byte[] sendbuffer = BytesConverter.StructToBytes(req);
@@ -285,8 +285,8 @@ namespace BRAVEBEX.Repeater.CPS
 
                 ConfigMessage.MSG_PARACFG_Run_Write paraWrite = new ConfigMessage.MSG_PARACFG_Run_Write();
                 paraWrite.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE;
-                paraWrite.struMsgHeader.u16MsgLen = 1116;//0x45C
-                paraWrite.struMsgHeader.u8MsgClass = 0;
+                paraWrite.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_Write.NOHEADERLENGTH;
+                paraWrite.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 paraWrite.u8CalcMac = new byte[32];
                 PublicVar.currRWPasswd.WriteCalcMac.CopyTo(paraWrite.u8CalcMac, 0);
                 paraWrite.u32DeviceId = ucBasePara1.ConfigPara.DeviceId;
@@ -452,8 +452,8 @@ namespace BRAVEBEX.Repeater.CPS
 
                 ConfigMessage.MSG_PARACFG_Run_Write2 paraWrite2 = new ConfigMessage.MSG_PARACFG_Run_Write2();
                 paraWrite2.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE2;
-                paraWrite2.struMsgHeader.u16MsgLen = 548;//0x224
-                paraWrite2.struMsgHeader.u8MsgClass = 0;
+                paraWrite2.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_Write2.NOHEADERLENGTH;
+                paraWrite2.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 paraWrite2.u8CalcMac = new byte[32];
                 PublicVar.currRWPasswd.WriteCalcMac.CopyTo(paraWrite2.u8CalcMac, 0);
                 paraWrite2.struContacts = new ConfigMessage.STRU_NET_CONTACT_INFO[16];
@@ -642,8 +642,8 @@ namespace BRAVEBEX.Repeater.CPS
 
                 ConfigMessage.MSG_PARACFG_Run_Reboot req = new ConfigMessage.MSG_PARACFG_Run_Reboot();
                 req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_REBOOT;
-                req.struMsgHeader.u16MsgLen = 0x00;
-                req.struMsgHeader.u8MsgClass = 0;
+                req.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_Reboot.NOHEADERLENGTH;
+                req.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 RxTxProtal protal = RxTxProtal.Instance;
                 List<NERouter> routers = new List<NERouter>();
                 routers.Add(PublicVar.RepeaterRouter);
@@ -1142,7 +1142,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void ProcPremiumParaWriteResult(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 4, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessage.MSG_PARACFG_Run_WriteHideResult.NOHEADERLENGTH, 8);
             ConfigMessage.MSG_PARACFG_Run_WriteHideResult para = (ConfigMessage.MSG_PARACFG_Run_WriteHideResult)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessage.MSG_PARACFG_Run_WriteHideResult));
             WriteResultEventHandler e = new WriteResultEventHandler(this.displayPremiumWriteResult);
             object[] pl = new object[1] { (int)para.u8Result };
@@ -1151,7 +1151,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void ProcPremiumParaReadRsp(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 152, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessage.MSG_PARACFG_Run_ReadHideRsp.NOHEADERLENGTH, 8);
             ConfigMessage.MSG_PARACFG_Run_ReadHideRsp para = (ConfigMessage.MSG_PARACFG_Run_ReadHideRsp)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessage.MSG_PARACFG_Run_ReadHideRsp));
             RepeaterPremiumParaEventHandler e = new RepeaterPremiumParaEventHandler(this.displayPremiumRepeaterPara);
             object[] pl = new object[1] { para };
@@ -1193,7 +1193,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void ProcParaWriteResult(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 4, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessage.MSG_PARACFG_Run_WriteResult.NOHEADERLENGTH, 8);
             ConfigMessage.MSG_PARACFG_Run_WriteResult para = (ConfigMessage.MSG_PARACFG_Run_WriteResult)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessage.MSG_PARACFG_Run_WriteResult));
             WriteResultEventHandler e = new WriteResultEventHandler(displayWriteResult);
             object[] pl = new object[1] { (int)para.u8Result };
@@ -1202,7 +1202,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void ProcParaReadRsp(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 1288, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessage.MSG_PARACFG_Run_ReadRsp.NOHEADERLENGTH, 8);
             this.readParaBytes = new byte[recMsg.Length];
             Array.Copy(recMsg, this.readParaBytes, recMsg.Length);
         }
@@ -1210,7 +1210,7 @@ namespace BRAVEBEX.Repeater.CPS
         private void ProcParaReadRsp2(byte[] recMsg)
         {
             ConfigMessage.MSG_PARACFG_Run_ReadRsp para = (ConfigMessage.MSG_PARACFG_Run_ReadRsp)BytesConverter.BytesToStuct(readParaBytes, typeof(ConfigMessage.MSG_PARACFG_Run_ReadRsp));
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 516, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessage.MSG_PARACFG_Run_ReadRsp2.NOHEADERLENGTH, 8);
             ConfigMessage.MSG_PARACFG_Run_ReadRsp2 para2 = (ConfigMessage.MSG_PARACFG_Run_ReadRsp2)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessage.MSG_PARACFG_Run_ReadRsp2));
             RepeaterParaEventHandler e = new RepeaterParaEventHandler(this.displayRepeaterPara);
             object[] pl = new object[2] { para, para2 };
@@ -1274,7 +1274,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         public void ProcPremiumParaWriteResultEx(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 4, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessageEx.MSG_PARACFG_Run_WriteHideResult_Ex.NOHEADERLENGTH, 8);
             ConfigMessageEx.MSG_PARACFG_Run_WriteHideResult_Ex para = (ConfigMessageEx.MSG_PARACFG_Run_WriteHideResult_Ex)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessageEx.MSG_PARACFG_Run_WriteHideResult_Ex));
             WriteResultEventHandler e = new WriteResultEventHandler(this.displayPremiumWriteResult);
             object[] pl = new object[1] { (int)para.u8Result };
@@ -1283,7 +1283,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         public void ProcPremiumParaReadRspEx(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 152, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessageEx.MSG_PARACFG_Run_ReadHideRsp_Ex.NOHEADERLENGTH, 8);
             ConfigMessageEx.MSG_PARACFG_Run_ReadHideRsp_Ex para = (ConfigMessageEx.MSG_PARACFG_Run_ReadHideRsp_Ex)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessageEx.MSG_PARACFG_Run_ReadHideRsp_Ex));
             RepeaterPremiumParaEventHandlerEx e = new RepeaterPremiumParaEventHandlerEx(this.displayPremiumRepeaterParaEx);
             object[] pl = new object[1] { para };
@@ -1325,7 +1325,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         public void ProcParaWriteResultEx(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 4, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessageEx.MSG_PARACFG_Run_WriteResult.NOHEADERLENGTH, 8);
             ConfigMessageEx.MSG_PARACFG_Run_WriteResult para = (ConfigMessageEx.MSG_PARACFG_Run_WriteResult)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessageEx.MSG_PARACFG_Run_WriteResult));
             WriteResultEventHandler e = new WriteResultEventHandler(displayWriteResult);
             object[] pl = new object[1] { (int)para.u8Result };
@@ -1334,7 +1334,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         public void ProcParaReadRspEx(byte[] recMsg)
         {
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 1288, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessageEx.MSG_PARACFG_Run_ReadRsp.NOHEADERLENGTH, 8);
             this.readParaBytes = new byte[recMsg.Length];
             Array.Copy(recMsg, this.readParaBytes, recMsg.Length);
         }
@@ -1342,7 +1342,7 @@ namespace BRAVEBEX.Repeater.CPS
         public void ProcParaReadRspEx2(byte[] recMsg)
         {
             ConfigMessageEx.MSG_PARACFG_Run_ReadRsp para = (ConfigMessageEx.MSG_PARACFG_Run_ReadRsp)BytesConverter.BytesToStuct(readParaBytes, typeof(ConfigMessageEx.MSG_PARACFG_Run_ReadRsp));
-            recMsg = PublicOpr.ByteNorOrPara(recMsg, 516, 8);
+            recMsg = PublicOpr.ByteNorOrPara(recMsg, ConfigMessageEx.MSG_PARACFG_Run_ReadRsp2.NOHEADERLENGTH, 8);
             ConfigMessageEx.MSG_PARACFG_Run_ReadRsp2 para2 = (ConfigMessageEx.MSG_PARACFG_Run_ReadRsp2)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessageEx.MSG_PARACFG_Run_ReadRsp2));
             RepeaterParaEventHandlerEx e = new RepeaterParaEventHandlerEx(this.displayRepeaterParaEx);
             object[] pl = new object[2] { para, para2 };
@@ -1652,7 +1652,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessageEx.MSG_PARACFG_Run_ReadReq req = new ConfigMessageEx.MSG_PARACFG_Run_ReadReq();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_READ_REQ;
-            req.struMsgHeader.u16MsgLen = 32;
+            req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_ReadReq.NOHEADERLENGTH;
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
             byte[] sendbuffer = BytesConverter.StructToBytes(req);
@@ -1678,7 +1678,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessageEx.MSG_PARACFG_Run_Write paraWrite = new ConfigMessageEx.MSG_PARACFG_Run_Write();
             paraWrite.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_WRITE;
-            paraWrite.struMsgHeader.u16MsgLen = 1116;
+            paraWrite.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_Write.NOHEADERLENGTH;
             paraWrite.u8CalcMac = new byte[32];
             mac.CopyTo(paraWrite.u8CalcMac, 0);
             paraWrite.u32DeviceId = ucBasePara1.ConfigPara.DeviceId;
@@ -1850,7 +1850,7 @@ namespace BRAVEBEX.Repeater.CPS
 
             ConfigMessageEx.MSG_PARACFG_Run_Write2 paraWrite2 = new ConfigMessageEx.MSG_PARACFG_Run_Write2();
             paraWrite2.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_WRITE2;
-            paraWrite2.struMsgHeader.u16MsgLen = 548;
+            paraWrite2.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_Write2.NOHEADERLENGTH;
             paraWrite2.u8CalcMac = new byte[32];
             mac.CopyTo(paraWrite2.u8CalcMac, 0);
             paraWrite2.struContacts = new ConfigMessageEx.STRU_NET_CONTACT_INFO[16];
@@ -1928,7 +1928,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessageEx.MSG_PARACFG_Run_Reboot req = new ConfigMessageEx.MSG_PARACFG_Run_Reboot();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_REBOOT;
-            req.struMsgHeader.u16MsgLen = 0x00;
+            req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_Reboot.NOHEADERLENGTH;
 
             ConfigMessageEx.STRU_PARACFG_HEADER sendHeader = new ConfigMessageEx.STRU_PARACFG_HEADER();
             sendHeader.u8HeaderFlag1 = 0xAB;
