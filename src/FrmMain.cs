@@ -1659,13 +1659,13 @@ namespace BRAVEBEX.Repeater.CPS
             sendbuffer = PublicOpr.ByteNorOrPara(sendbuffer, req.struMsgHeader.u16MsgLen, 8);
 
             ConfigMessageEx.STRU_PARACFG_HEADER sendHeader = new ConfigMessageEx.STRU_PARACFG_HEADER();
-            sendHeader.u8HeaderFlag1 = 0xAB;
-            sendHeader.u8HeaderFlag2 = 0xCD;
+            sendHeader.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            sendHeader.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             sendHeader.u16Length = (ushort)(8 + 32);
             ConfigMessageEx.STRU_PARACFG_ENDER ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
             ender.u16CRC = 0xFFFF;
-            ender.u8EnderFlag1 = 0xDC;
-            ender.u8EnderFlag2 = 0xBA;
+            ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
             byte[] sendBytes = new byte[4 + sendHeader.u16Length + 4];
             BytesConverter.StructToBytes(sendHeader).CopyTo(sendBytes, 0);
             sendbuffer.CopyTo(sendBytes, 4);
@@ -1834,13 +1834,13 @@ namespace BRAVEBEX.Repeater.CPS
             sendbuffer = PublicOpr.ByteNorOrPara(sendbuffer, paraWrite.struMsgHeader.u16MsgLen, 8);
 
             ConfigMessageEx.STRU_PARACFG_HEADER sendHeader = new ConfigMessageEx.STRU_PARACFG_HEADER();
-            sendHeader.u8HeaderFlag1 = 0xAB;
-            sendHeader.u8HeaderFlag2 = 0xCD;
+            sendHeader.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            sendHeader.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             sendHeader.u16Length = 0x45C + 8;
             ConfigMessageEx.STRU_PARACFG_ENDER ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
             ender.u16CRC = 0xFFFF;
-            ender.u8EnderFlag1 = 0xDC;
-            ender.u8EnderFlag2 = 0xBA;
+            ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
             byte[] sendBytes = new byte[4 + sendHeader.u16Length + 4];
             BytesConverter.StructToBytes(sendHeader).CopyTo(sendBytes, 0);
             sendbuffer.CopyTo(sendBytes, 4);
@@ -1909,13 +1909,13 @@ namespace BRAVEBEX.Repeater.CPS
             sendbuffer = PublicOpr.ByteNorOrPara(sendbuffer, paraWrite2.struMsgHeader.u16MsgLen, 8);
 
             ConfigMessageEx.STRU_PARACFG_HEADER sendHeader2 = new ConfigMessageEx.STRU_PARACFG_HEADER();
-            sendHeader2.u8HeaderFlag1 = 0xAB;
-            sendHeader2.u8HeaderFlag2 = 0xCD;
+            sendHeader2.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            sendHeader2.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             sendHeader2.u16Length = 0x224 + 8;
             ConfigMessageEx.STRU_PARACFG_ENDER ender2 = new ConfigMessageEx.STRU_PARACFG_ENDER();
             ender2.u16CRC = 0xFFFF;
-            ender2.u8EnderFlag1 = 0xDC;
-            ender2.u8EnderFlag2 = 0xBA;
+            ender2.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender2.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
             byte[] sendBytes2 = new byte[4 + sendHeader2.u16Length + 4];
             BytesConverter.StructToBytes(sendHeader2).CopyTo(sendBytes2, 0);
             sendbuffer.CopyTo(sendBytes2, 4);
@@ -1931,13 +1931,13 @@ namespace BRAVEBEX.Repeater.CPS
             req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_Reboot.NOHEADERLENGTH;
 
             ConfigMessageEx.STRU_PARACFG_HEADER sendHeader = new ConfigMessageEx.STRU_PARACFG_HEADER();
-            sendHeader.u8HeaderFlag1 = 0xAB;
-            sendHeader.u8HeaderFlag2 = 0xCD;
+            sendHeader.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            sendHeader.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             sendHeader.u16Length = (ushort)(0x00 + 8);
             ConfigMessageEx.STRU_PARACFG_ENDER ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
             ender.u16CRC = 0xFFFF;
-            ender.u8EnderFlag1 = 0xDC;
-            ender.u8EnderFlag2 = 0xBA;
+            ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
             byte[] sendBytes = new byte[4 + sendHeader.u16Length + 4];
             BytesConverter.StructToBytes(sendHeader).CopyTo(sendBytes, 0);
             BytesConverter.StructToBytes(req).CopyTo(sendBytes, 4);
