@@ -336,7 +336,7 @@ namespace BRAVEBEX.Repeater.CPS
                 paraWrite.u8VPNEnable = (byte)(ucNet1.ConfigPara.VPNEnable);
                 paraWrite.u8ServerIpFlag = (byte)(ucNet1.ConfigPara.RetransferEnable);
                 paraWrite.u8DispatchCenterFlag = (byte)(ucNet1.ConfigPara.DCEnable);
-                paraWrite.u32AdjacentRepeaterIp = new uint[15];
+                paraWrite.u32AdjacentRepeaterIp = new uint[ConfigMessage.REPEATER_MAX_NUM - 1];
                 int n = 0;
                 foreach (string ip in ucNeighbour1.Ips)
                 {
@@ -347,11 +347,11 @@ namespace BRAVEBEX.Repeater.CPS
                     paraWrite.u32AdjacentRepeaterIp[n] = Util.IPStringToUInt(ip);
                     n++;
                 }
-                paraWrite.struAllowMsSrcSegment = new ConfigMessage.STRU_NET_MS_SEGMENT[16];
+                paraWrite.struAllowMsSrcSegment = new ConfigMessage.STRU_NET_MS_SEGMENT[ConfigMessage.REPEATER_WHITELIST_MS_SRC_RANGE_NUM_MAX];
                 n = 0;
                 for (n = 0; n < ucWhiteList1.StartAddrs.Count; n++)
                 {
-                    if (n >= 16)
+                    if (n >= ConfigMessage.REPEATER_WHITELIST_MS_SRC_RANGE_NUM_MAX)
                     {
                         break;
                     }
@@ -359,7 +359,7 @@ namespace BRAVEBEX.Repeater.CPS
                     paraWrite.struAllowMsSrcSegment[n].u32AddrStart = Convert.ToUInt32(ucWhiteList1.StartAddrs[n]);
                     paraWrite.struAllowMsSrcSegment[n].u32AddrEnd = Convert.ToUInt32(ucWhiteList1.EndAddrs[n]);
                 }
-                paraWrite.struChanInfos = new ConfigMessage.STRU_NET_CHANNEL_INFO[16];
+                paraWrite.struChanInfos = new ConfigMessage.STRU_NET_CHANNEL_INFO[ConfigMessage.REPEATER_CHANNEL_NUM_MAX];
                 n = 0;
                 foreach (TreeNode theNode in theNodeZone1.Nodes)
                 {
@@ -456,11 +456,11 @@ namespace BRAVEBEX.Repeater.CPS
                 paraWrite2.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 paraWrite2.u8CalcMac = new byte[32];
                 PublicVar.currRWPasswd.WriteCalcMac.CopyTo(paraWrite2.u8CalcMac, 0);
-                paraWrite2.struContacts = new ConfigMessage.STRU_NET_CONTACT_INFO[16];
+                paraWrite2.struContacts = new ConfigMessage.STRU_NET_CONTACT_INFO[ConfigMessage.REPEATER_CONTACT_NUM_MAX];
                 n = 0;
                 for (n = 0; n < ucContact1.ContactNames.Count; n++)
                 {
-                    if (n >= 16)
+                    if (n >= ConfigMessage.REPEATER_CONTACT_NUM_MAX)
                     {
                         break;
                     }
@@ -497,11 +497,11 @@ namespace BRAVEBEX.Repeater.CPS
                 paraWrite2.u8LimitGrpFlag = (byte)(ucLimitGroup1.ConfigPara.LimitGrpFlag);
                 paraWrite2.u8LimitGrpDbSlotTx = (byte)(ucLimitGroup1.ConfigPara.DbSlotTxFlag);
                 paraWrite2.u8ChannelShowFlag = (byte)(ucFrontPanel1.ConfigPara.ChanDisplayFlag);
-                paraWrite2.u32LimitGrpNo = new uint[16];
+                paraWrite2.u32LimitGrpNo = new uint[ConfigMessage.REPEATER_LIMIT_GRP_NUM_MAX];
                 n = 0;
                 for (n = 0; n < ucLimitGroup1.ConfigPara.LimitGrpNos.Count; n++)
                 {
-                    if (n >= 16)
+                    if (n >= ConfigMessage.REPEATER_LIMIT_GRP_NUM_MAX)
                     {
                         break;
                     }
@@ -1728,7 +1728,7 @@ namespace BRAVEBEX.Repeater.CPS
             paraWrite.u8VPNEnable = (byte)(ucNet1.ConfigPara.VPNEnable);
             paraWrite.u8ServerIpFlag = (byte)(ucNet1.ConfigPara.RetransferEnable);
             paraWrite.u8DispatchCenterFlag = (byte)(ucNet1.ConfigPara.DCEnable);
-            paraWrite.u32AdjacentRepeaterIp = new uint[15];
+            paraWrite.u32AdjacentRepeaterIp = new uint[ConfigMessageEx.REPEATER_MAX_NUM - 1];
             int n = 0;
             foreach (string ip in ucNeighbour1.Ips)
             {
@@ -1739,11 +1739,11 @@ namespace BRAVEBEX.Repeater.CPS
                 paraWrite.u32AdjacentRepeaterIp[n] = Util.IPStringToUInt(ip);
                 n++;
             }
-            paraWrite.struAllowMsSrcSegment = new ConfigMessageEx.STRU_NET_MS_SEGMENT[16];
+            paraWrite.struAllowMsSrcSegment = new ConfigMessageEx.STRU_NET_MS_SEGMENT[ConfigMessageEx.REPEATER_WHITELIST_MS_SRC_RANGE_NUM_MAX];
             n = 0;
             for (n = 0; n < ucWhiteList1.StartAddrs.Count; n++)
             {
-                if (n >= 16)
+                if (n >= ConfigMessageEx.REPEATER_WHITELIST_MS_SRC_RANGE_NUM_MAX)
                 {
                     break;
                 }
@@ -1751,7 +1751,7 @@ namespace BRAVEBEX.Repeater.CPS
                 paraWrite.struAllowMsSrcSegment[n].u32AddrStart = Convert.ToUInt32(ucWhiteList1.StartAddrs[n]);
                 paraWrite.struAllowMsSrcSegment[n].u32AddrEnd = Convert.ToUInt32(ucWhiteList1.EndAddrs[n]);
             }
-            paraWrite.struChanInfos = new ConfigMessageEx.STRU_NET_CHANNEL_INFO[16];
+            paraWrite.struChanInfos = new ConfigMessageEx.STRU_NET_CHANNEL_INFO[ConfigMessageEx.REPEATER_CHANNEL_NUM_MAX];
             n = 0;
             foreach (TreeNode theNode in theNodeZone1.Nodes)
             {
@@ -1853,11 +1853,11 @@ namespace BRAVEBEX.Repeater.CPS
             paraWrite2.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_Write2.NOHEADERLENGTH;
             paraWrite2.u8CalcMac = new byte[32];
             mac.CopyTo(paraWrite2.u8CalcMac, 0);
-            paraWrite2.struContacts = new ConfigMessageEx.STRU_NET_CONTACT_INFO[16];
+            paraWrite2.struContacts = new ConfigMessageEx.STRU_NET_CONTACT_INFO[ConfigMessageEx.REPEATER_CONTACT_NUM_MAX];
             n = 0;
             for (n = 0; n < ucContact1.ContactNames.Count; n++)
             {
-                if (n >= 16)
+                if (n >= ConfigMessageEx.REPEATER_CONTACT_NUM_MAX)
                 {
                     break;
                 }
@@ -1894,11 +1894,11 @@ namespace BRAVEBEX.Repeater.CPS
             paraWrite2.u8LimitGrpFlag = (byte)(ucLimitGroup1.ConfigPara.LimitGrpFlag);
             paraWrite2.u8LimitGrpDbSlotTx = (byte)(ucLimitGroup1.ConfigPara.DbSlotTxFlag);
             paraWrite2.u8ChannelShowFlag = (byte)(ucFrontPanel1.ConfigPara.ChanDisplayFlag);
-            paraWrite2.u32LimitGrpNo = new uint[16];
+            paraWrite2.u32LimitGrpNo = new uint[ConfigMessageEx.REPEATER_LIMIT_GRP_NUM_MAX];
             n = 0;
             for (n = 0; n < ucLimitGroup1.ConfigPara.LimitGrpNos.Count; n++)
             {
-                if (n >= 16)
+                if (n >= ConfigMessageEx.REPEATER_LIMIT_GRP_NUM_MAX)
                 {
                     break;
                 }
@@ -2106,7 +2106,7 @@ namespace BRAVEBEX.Repeater.CPS
         /// </summary>
         private void mitChannelAddDMR_Click(object sender, EventArgs e)
         {
-            if (tvwParaList.SelectedNode.Nodes.Count >= 16)
+            if (tvwParaList.SelectedNode.Nodes.Count >= ConfigMessage.REPEATER_CHANNEL_NUM_MAX)
             {
                 MessageBox.Show(this, PublicVar.RM.GetString("FrmMain_ChannelNumMuch"), PublicVar.RM.GetString("DialogTitle_Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -2125,7 +2125,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void mitChannelAddAnalog_Click(object sender, EventArgs e)
         {
-            if (tvwParaList.SelectedNode.Nodes.Count >= 16)
+            if (tvwParaList.SelectedNode.Nodes.Count >= ConfigMessage.REPEATER_CHANNEL_NUM_MAX)
             {
                 MessageBox.Show(this, PublicVar.RM.GetString("FrmMain_ChannelNumMuch"), PublicVar.RM.GetString("DialogTitle_Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -2143,7 +2143,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void mitChannelAddDMRAna_Click(object sender, EventArgs e)
         {
-            if (tvwParaList.SelectedNode.Nodes.Count >= 16)
+            if (tvwParaList.SelectedNode.Nodes.Count >= ConfigMessage.REPEATER_CHANNEL_NUM_MAX)
             {
                 MessageBox.Show(this, PublicVar.RM.GetString("FrmMain_ChannelNumMuch"), PublicVar.RM.GetString("DialogTitle_Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -2161,7 +2161,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void mitChannelAddPDT_Click(object sender, EventArgs e)
         {
-            if (tvwParaList.SelectedNode.Nodes.Count >= 16)
+            if (tvwParaList.SelectedNode.Nodes.Count >= ConfigMessage.REPEATER_CHANNEL_NUM_MAX)
             {
                 MessageBox.Show(this, PublicVar.RM.GetString("FrmMain_ChannelNumMuch"), PublicVar.RM.GetString("DialogTitle_Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -2179,7 +2179,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void mitChannelAddDMRPDT_Click(object sender, EventArgs e)
         {
-            if (tvwParaList.SelectedNode.Nodes.Count >= 16)
+            if (tvwParaList.SelectedNode.Nodes.Count >= ConfigMessage.REPEATER_CHANNEL_NUM_MAX)
             {
                 MessageBox.Show(this, PublicVar.RM.GetString("FrmMain_ChannelNumMuch"), PublicVar.RM.GetString("DialogTitle_Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -2197,7 +2197,7 @@ namespace BRAVEBEX.Repeater.CPS
 
         private void mitChannelAddPDTAna_Click(object sender, EventArgs e)
         {
-            if (tvwParaList.SelectedNode.Nodes.Count >= 16)
+            if (tvwParaList.SelectedNode.Nodes.Count >= ConfigMessage.REPEATER_CHANNEL_NUM_MAX)
             {
                 MessageBox.Show(this, PublicVar.RM.GetString("FrmMain_ChannelNumMuch"), PublicVar.RM.GetString("DialogTitle_Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
