@@ -1575,13 +1575,13 @@ namespace BRAVEBEX.Repeater.CPS
 
                 foreach (ChannelPara chanl in devicePara.Channels)
                 {
-                    if (PublicVar.RType == RepeaterType.SingleFreq && (chanl.ChannelMode == 1 || chanl.ChannelMode == 2 || chanl.ChannelMode == 3
-                        || chanl.ChannelMode == 4 || chanl.ChannelMode == 5 || chanl.ChannelMode == 6))
+                    if (PublicVar.RType == RepeaterType.SingleFreq && (chanl.ChannelMode == (int)ChannelType.ANALOG || chanl.ChannelMode == (int)ChannelType.DMRAnalog || chanl.ChannelMode == (int)ChannelType.DOUBLEVOCODER
+                        || chanl.ChannelMode == (int)ChannelType.PDT || chanl.ChannelMode == (int)ChannelType.DMRPDT || chanl.ChannelMode == (int)ChannelType.PDTAnalog))
                     {
                         continue;
                     }
 
-                    if (PublicVar.RType == RepeaterType.Mesh && (chanl.ChannelMode == 1 || chanl.ChannelMode == 2 || chanl.ChannelMode == 3 || chanl.ChannelMode == 5 || chanl.ChannelMode == 6))
+                    if (PublicVar.RType == RepeaterType.Mesh && (chanl.ChannelMode == (int)ChannelType.ANALOG || chanl.ChannelMode == (int)ChannelType.DMRAnalog || chanl.ChannelMode == (int)ChannelType.DOUBLEVOCODER || chanl.ChannelMode == (int)ChannelType.DMRPDT || chanl.ChannelMode == (int)ChannelType.PDTAnalog))
                     {
                         continue;
                     }
@@ -1595,27 +1595,27 @@ namespace BRAVEBEX.Repeater.CPS
                     UserControl newChanl = createChanUC((ChannelType)chanl.ChannelMode, ucChannelCount, chanl.Name);
                     createChanRelated((ChannelType)chanl.ChannelMode, ucChannelCount, newNode, newChanl);
 
-                    if (chanl.ChannelMode == 0 || chanl.ChannelMode == 3)
+                    if (chanl.ChannelMode == (int)ChannelType.DMR || chanl.ChannelMode == (int)ChannelType.DOUBLEVOCODER)
                     {
                         ((UCChannelDMR)dicChannel[ucChannelCount].RelatedUC).ShowPara(chanl);
                     }
-                    else if (chanl.ChannelMode == 1)
+                    else if (chanl.ChannelMode == (int)ChannelType.ANALOG)
                     {
                         ((UCChannelAnalog)dicChannel[ucChannelCount].RelatedUC).ShowPara(chanl);
                     }
-                    else if (chanl.ChannelMode == 2)
+                    else if (chanl.ChannelMode == (int)ChannelType.DMRAnalog)
                     {
                         ((UCChannelDMRAna)dicChannel[ucChannelCount].RelatedUC).ShowPara(chanl);
                     }
-                    else if (chanl.ChannelMode == 4)
+                    else if (chanl.ChannelMode == (int)ChannelType.PDT)
                     {
                         ((UCChannelPDT)dicChannel[ucChannelCount].RelatedUC).ShowPara(chanl);
                     }
-                    else if (chanl.ChannelMode == 5)
+                    else if (chanl.ChannelMode == (int)ChannelType.DMRPDT)
                     {
                         ((UCChannelDMRPDT)dicChannel[ucChannelCount].RelatedUC).ShowPara(chanl);
                     }
-                    else if (chanl.ChannelMode == 6)
+                    else if (chanl.ChannelMode == (int)ChannelType.PDTAnalog)
                     {
                         ((UCChannelPDTAna)dicChannel[ucChannelCount].RelatedUC).ShowPara(chanl);
                     }
