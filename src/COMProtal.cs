@@ -213,12 +213,12 @@ namespace BRAVEBEX.Repeater.CPS
                 // at 12, 0xBA sits at 13, and the frame ends before 14; only the 6 payload bytes
                 // reach procMsg.
                 UInt16 datalen = BitConverter.ToUInt16(recvBuffer.ToArray(), _indexFirstStep[0] + 2);
-                procMsg((byte[])recvBuffer.Skip(_indexFirstStep[0] + 4).Take(datalen).ToArray());
+                procMsg(recvBuffer.Skip(_indexFirstStep[0] + 4).Take(datalen).ToArray());
                 // True only when bytes lie past the frame's end; those move to the front of the
                 // buffer, so their indexes restart at 0.
                 if (recvBuffer.Count > _indexFirstStep[0] + 4 + datalen + 4)    // 2 byte ending flag, 2 byte next AB CD
                 {
-                    byte[] buff = (byte[])recvBuffer.Skip(_indexFirstStep[0] + 4 + datalen + 4).ToArray();
+                    byte[] buff = recvBuffer.Skip(_indexFirstStep[0] + 4 + datalen + 4).ToArray();
                     _indexFirstStep[0] = 0;
                     recvBuffer.Clear();
                     recvBuffer.AddRange(buff);
@@ -260,12 +260,11 @@ namespace BRAVEBEX.Repeater.CPS
                 _stepFlag[1] = 0;
                 _indexInBuffer[1] = 0;
 
-                string str = Encoding.Default.GetString(recvBuffer.ToArray().Take(_indexFirstStep[1] + 2).ToArray(), 0, recvBuffer.ToArray().Take(_indexFirstStep[1] + 2).ToArray().Length);
                 // Example: for 6F 6B 0D 0A AB, CR is at 2, so the first 4 bytes form the line and
                 // AB moves to the front.
                 if (recvBuffer.Count > _indexFirstStep[1] + 2)    // 2 byte ending flag, 2 byte next AB CD
                 {
-                    byte[] buff = (byte[])recvBuffer.Skip(_indexFirstStep[1] + 2).ToArray();
+                    byte[] buff = recvBuffer.Skip(_indexFirstStep[1] + 2).ToArray();
                     _indexFirstStep[1] = 0;
                     recvBuffer.Clear();
                     recvBuffer.AddRange(buff);
@@ -500,8 +499,7 @@ namespace BRAVEBEX.Repeater.CPS
                     PublicOpr.WriteRunning("ReceData", pdustr.Replace('-', ' '));
                 }
 
-                ushort requestId = reqId;
-                switch (requestId)
+                switch (reqId)
                 {
                     case 1002:       //收到的消息与发送的请求匹配
                         if (!PublicVar.DictateResponsed)
