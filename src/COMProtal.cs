@@ -501,13 +501,13 @@ namespace BRAVEBEX.Repeater.CPS
 
                 switch (reqId)
                 {
-                    case 1002:       //收到的消息与发送的请求匹配
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_CAL_START_RSP:       //收到的消息与发送的请求匹配
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                         }
                         break;
-                    case 1101:      //收到设备超级会话响应
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_CONN_RSP:      //收到设备超级会话响应
                         if (!PublicVar.DictateResponsed)
                         {
                             // Most handled responses first write "paracfgstop" without waiting and
@@ -521,13 +521,13 @@ namespace BRAVEBEX.Repeater.CPS
                         break;
                     // 1103 does not set DictateResponsed here, so every 1103 frame that arrives
                     // while the flag is false is passed on.
-                    case 1103:      //收到参数读取响应
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP:      //收到参数读取响应
                         if (!PublicVar.DictateResponsed)
                         {
                             _main.ProcParaReadRspEx(msgData);
                         }
                         break;
-                    case 1105:      //收到参数写入响应
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_WRITE_RESULT:      //收到参数写入响应
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
@@ -535,7 +535,7 @@ namespace BRAVEBEX.Repeater.CPS
                             _main.ProcParaWriteResultEx(msgData);
                         }
                         break;
-                    case 1107:      // 收到固件更新响应
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_FILE_UPDATE_RESULT:      // 收到固件更新响应
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
@@ -543,14 +543,14 @@ namespace BRAVEBEX.Repeater.CPS
                             _main.ProcUpdateResultEx(msgData);
                         }
                         break;
-                    case 1109:
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_UPLOAD_LOG:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
                             _main.ProcUploadLogEx(msgData);
                         }
                         break;
-                    case 1111:      //收到重启控制请求
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_REBOOT_RSP:      //收到重启控制请求
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
@@ -558,7 +558,7 @@ namespace BRAVEBEX.Repeater.CPS
                             _main.ProcRebootRspEx(msgData);
                         }
                         break;
-                    case 1125:      //收到PC软件请求加密解密密钥响应
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP2:      //收到PC软件请求加密解密密钥响应
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
@@ -566,7 +566,7 @@ namespace BRAVEBEX.Repeater.CPS
                             _main.ProcParaReadRspEx2(msgData);
                         }
                         break;
-                    case 1121:      //收到超级管理员权限获取响应
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_READWRITEPASSWD_RSP:      //收到超级管理员权限获取响应
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
@@ -574,7 +574,7 @@ namespace BRAVEBEX.Repeater.CPS
                             _main.ProcPasswdSetRspEx(msgData);
                         }
                         break;
-                    case 1129:
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_RSP:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;
@@ -582,7 +582,7 @@ namespace BRAVEBEX.Repeater.CPS
                             _main.ProcPremiumParaReadRspEx(msgData);
                         }
                         break;
-                    case 1131:
+                    case (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE_RESULT:
                         if (!PublicVar.DictateResponsed)
                         {
                             PublicVar.DictateResponsed = true;

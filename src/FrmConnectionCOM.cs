@@ -95,8 +95,8 @@ namespace BRAVEBEX.Repeater.CPS
         private bool sendConnectReq()
         {
             ConfigMessageEx.MSG_PARACFG_Run_ConnReq req = new ConfigMessageEx.MSG_PARACFG_Run_ConnReq();
-            req.struMsgHeader.u16MsgType = 1100;
-            req.struMsgHeader.u16MsgLen = 32;
+            req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_CONN_REQ;
+            req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_ConnReq.NOHEADERLENGTH;
             req.u8ChallengeRand = new byte[32];
             System.Text.Encoding.UTF8.GetBytes(PublicVar.currRWPasswd.ChallengeRand).CopyTo(req.u8ChallengeRand, 0);
             byte[] sendbuffer = BytesConverter.StructToBytes(req);

@@ -58,7 +58,7 @@ namespace BRAVEBEX.Repeater.CPS
                 PublicVar.currRWPasswd.ChallengeRand = SHA256.GetRandomString(32);
                 ConfigMessage.MSG_PARACFG_Run_ConnReq msgConnReq;
                 msgConnReq = new ConfigMessage.MSG_PARACFG_Run_ConnReq();
-                msgConnReq.struMsgHeader.u16MsgType = 1100;
+                msgConnReq.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_CONN_REQ;
                 // The declared length matches the 32-byte challenge buffer filled below.
                 msgConnReq.struMsgHeader.u16MsgLen = 32;
                 msgConnReq.struMsgHeader.u8MsgClass = 0x00;
