@@ -60,8 +60,8 @@ namespace BRAVEBEX.Repeater.CPS
                 msgConnReq = new ConfigMessage.MSG_PARACFG_Run_ConnReq();
                 msgConnReq.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_CONN_REQ;
                 // The declared length matches the 32-byte challenge buffer filled below.
-                msgConnReq.struMsgHeader.u16MsgLen = 32;
-                msgConnReq.struMsgHeader.u8MsgClass = 0x00;
+                msgConnReq.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_ConnReq.NOHEADERLENGTH;
+                msgConnReq.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 msgConnReq.u8ChallengeRand = new byte[32];
 
                 // UTF-8 bytes are copied into the fixed buffer; shorter output leaves trailing
