@@ -334,7 +334,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             for (int i = 0; i < buff.Length; i++)
             {
-                if (buff[i] == 0xAB)
+                if (buff[i] == ConfigMessageEx.PARACFG_HEADER_FLAG1)
                 {
                     _indexFirstStep[0] = i;
                     _stepFlag[0] = 1;
@@ -349,7 +349,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             if (index < buff.Length)
             {
-                if (buff[index] == 0xCD)
+                if (buff[index] == ConfigMessageEx.PARACFG_HEADER_FLAG2)
                 {
                     _stepFlag[0] = 2;
                     _indexInBuffer[0] = index;
@@ -393,7 +393,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             if (index < buff.Length)
             {
-                if (buff[index] == 0xDC)
+                if (buff[index] == ConfigMessageEx.PARACFG_ENDER_FLAG1)
                 {
                     _stepFlag[0] = 5;
                     _indexInBuffer[0] = index;
@@ -411,7 +411,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             if (index < buff.Length)
             {
-                if (buff[index] == 0xBA)
+                if (buff[index] == ConfigMessageEx.PARACFG_ENDER_FLAG2)
                 {
                     return 0;
                 }
