@@ -75,15 +75,15 @@ namespace BRAVEBEX.Repeater.CPS
         int[] _indexInBuffer = new int[2];
 
         /// <summary>
-        /// When the port is open, first writes "paracfgstop" without waiting if flag is 1, then
+        /// When the port is open, first writes "paracfgstop" without waiting if sendStop is 1, then
         /// pauses 50 ms before Close; it returns true in every case, including when the port was
         /// already closed.
         /// </summary>
-        public bool TryCloseSerialPort(int flag)
+        public bool TryCloseSerialPort(int sendStop)
         {
             if (serialPort.IsOpen)
             {
-                if (flag == 1)
+                if (sendStop == 1)
                 {
                     SendIndicateEx("paracfgstop", false);
                 }
