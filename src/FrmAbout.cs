@@ -38,8 +38,8 @@ namespace BRAVEBEX.Repeater.CPS
 
             AssemblyName ass =  Assembly.GetExecutingAssembly().GetName();
             string sVersion = ass.Version.ToString();
-            string sTemp = sVersion.Substring(0, sVersion.LastIndexOf('.'));
-            lblVersion.Text = String.Format(PublicVar.RM.GetString("FrmAbout_Version") + "V{0}",sTemp);
+            string shortVersion = sVersion.Substring(0, sVersion.LastIndexOf('.'));
+            lblVersion.Text = String.Format(PublicVar.RM.GetString("FrmAbout_Version") + "V{0}",shortVersion);
 
             FileInfo fileInfo = new FileInfo(Application.ExecutablePath);
             lblTime.Text = fileInfo.CreationTime.ToString("yyyy-MM-dd HH:mm:ss");
