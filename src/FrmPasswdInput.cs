@@ -42,13 +42,13 @@ namespace BRAVEBEX.Repeater.CPS
             }
             try
             {
-                string decryptPasswd = Util.EncryptDES(txtPassword.Text.Trim(), "<DES_KEY>");
-                if (decryptPasswd.Equals(txtPassword.Text.Trim()))
+                string encryptedPasswd = Util.EncryptDES(txtPassword.Text.Trim(), "<DES_KEY>");
+                if (encryptedPasswd.Equals(txtPassword.Text.Trim()))
                 {
                     MessageBox.Show(this, PublicVar.RM.GetString("FrmPasswdSet_PwdFail"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Encoding.UTF8.GetBytes(decryptPasswd).CopyTo(pwdContent, 0);
+                Encoding.UTF8.GetBytes(encryptedPasswd).CopyTo(pwdContent, 0);
                 SHA256.AuthCompute(PublicVar.currRWPasswd.ChallengeRand, pwdContent, out calcMac);
                 if (readWriteFlag == 0)
                 {

@@ -56,16 +56,16 @@ namespace BRAVEBEX.Repeater.CPS
                     }
                     if (txtOldPassword.Enabled)
                     {//不是第一次设置
-                        string decryptOldPasswd = Util.EncryptDES(txtOldPassword.Text.Trim(), "<DES_KEY>");
-                        string decryptNewPasswd = Util.EncryptDES(txtPassword.Text.Trim(), "<DES_KEY>");
-                        if (!decryptOldPasswd.Equals(txtOldPassword.Text.Trim()) && !decryptNewPasswd.Equals(txtPassword.Text.Trim()))
+                        string encryptedOldPasswd = Util.EncryptDES(txtOldPassword.Text.Trim(), "<DES_KEY>");
+                        string encryptedNewPasswd = Util.EncryptDES(txtPassword.Text.Trim(), "<DES_KEY>");
+                        if (!encryptedOldPasswd.Equals(txtOldPassword.Text.Trim()) && !encryptedNewPasswd.Equals(txtPassword.Text.Trim()))
                         {//加密后
-                            if (Encoding.UTF8.GetBytes(decryptNewPasswd).Length <= 32)
+                            if (Encoding.UTF8.GetBytes(encryptedNewPasswd).Length <= 32)
                             {
-                                Encoding.UTF8.GetBytes(decryptOldPasswd).CopyTo(pwdContent, 0);
+                                Encoding.UTF8.GetBytes(encryptedOldPasswd).CopyTo(pwdContent, 0);
                                 SHA256.AuthCompute(PublicVar.currRWPasswd.ChallengeRand, pwdContent, out calcMac);
                                 pwdContent = new byte[32];
-                                Encoding.UTF8.GetBytes(decryptNewPasswd).CopyTo(pwdContent, 0);
+                                Encoding.UTF8.GetBytes(encryptedNewPasswd).CopyTo(pwdContent, 0);
                                 ret = setReadWritePasswd(readWriteFlag, calcMac, 0, pwdContent);
                             }
                             else
@@ -82,15 +82,15 @@ namespace BRAVEBEX.Repeater.CPS
                     }
                     else
                     {
-                        string decryptPassword = Util.EncryptDES(txtPassword.Text.Trim(), "<DES_KEY>");
-                        if (!decryptPassword.Equals(txtPassword.Text.Trim()))
+                        string encryptedPassword = Util.EncryptDES(txtPassword.Text.Trim(), "<DES_KEY>");
+                        if (!encryptedPassword.Equals(txtPassword.Text.Trim()))
                         {//加密后
-                            if (Encoding.UTF8.GetBytes(decryptPassword).Length > 32)
+                            if (Encoding.UTF8.GetBytes(encryptedPassword).Length > 32)
                             {
                                 MessageBox.Show(this, PublicVar.RM.GetString("FrmPasswdSet_PwdNew"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
-                            Encoding.UTF8.GetBytes(decryptPassword).CopyTo(pwdContent, 0);
+                            Encoding.UTF8.GetBytes(encryptedPassword).CopyTo(pwdContent, 0);
                             ret = setReadWritePasswd(readWriteFlag, calcMac, 0, pwdContent);
                         }
                         else
@@ -104,10 +104,10 @@ namespace BRAVEBEX.Repeater.CPS
                 {
                     if (txtOldPassword.Enabled)
                     {
-                        string decryptPassword = Util.EncryptDES(txtOldPassword.Text.Trim(), "<DES_KEY>");
-                        if (!decryptPassword.Equals(txtOldPassword.Text.Trim()))
+                        string encryptedPassword = Util.EncryptDES(txtOldPassword.Text.Trim(), "<DES_KEY>");
+                        if (!encryptedPassword.Equals(txtOldPassword.Text.Trim()))
                         {//加密后
-                            Encoding.UTF8.GetBytes(decryptPassword).CopyTo(pwdContent, 0);
+                            Encoding.UTF8.GetBytes(encryptedPassword).CopyTo(pwdContent, 0);
                             SHA256.AuthCompute(PublicVar.currRWPasswd.ChallengeRand, pwdContent, out calcMac);
                             pwdContent = new byte[32];
                             ret = setReadWritePasswd(readWriteFlag, calcMac, 1, pwdContent);
