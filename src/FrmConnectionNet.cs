@@ -81,7 +81,7 @@ namespace BRAVEBEX.Repeater.CPS
                 neRouterList.Add(PublicVar.RepeaterRouter);
                 if (tranMgr.sendIndicate(neRouterList, BytesConverter.StructToBytes(msgConnReq), true, 2000))
                 {
-                    PublicVar._connType = 2;
+                    PublicVar._connType = PublicVar.ConnectionType.Network;
                     // Saving the IP to the app config lets FrmConnectionNet_Load fill it in next
                     // time.
                     AppConfigTool.SetValue("RepeaterIP", txtConnIP.Text.Trim());
