@@ -491,8 +491,7 @@ namespace BRAVEBEX.Repeater.CPS
             nodeList = XDoc.SelectNodes("/DevicePara/Neighbour/Ip");
             foreach (XmlNode node in nodeList)
             {
-                string val = node.InnerText;
-                devicePara.Neighbours.Add(val);
+                devicePara.Neighbours.Add(node.InnerText);
             }
 
             /*****  消息台地址段 ******/

@@ -28,7 +28,7 @@ namespace BRAVEBEX.Repeater.CPS
             {
                 // A non-numeric Language value makes int.Parse throw here, before any window
                 // opens.
-                PublicVar.LanguageType = int.Parse(ConfigurationManager.AppSettings["Language"].ToString());
+                PublicVar.LanguageType = int.Parse(ConfigurationManager.AppSettings["Language"]);
             }
             else
             {
