@@ -39,8 +39,8 @@ namespace BRAVEBEX.Repeater.CPS
 
         /// <summary>
         /// REPEATER_CONTACT_NUM_MAX sizes the contact table in both ReadRsp2 and Write2, at 16 × 24
-        /// = 384 bytes. REPEATER_LIMIT_GRP_NUM_MAX sizes the limited-group list in ReadRsp2, at 16
-        /// × 4 = 64 bytes.
+        /// = 384 bytes. REPEATER_LIMIT_GRP_NUM_MAX sizes the limited-group list in both ReadRsp2
+        /// and Write2, at 16 × 4 = 64 bytes.
         /// </summary>
         public const int REPEATER_CONTACT_NUM_MAX = 16;
         public const int REPEATER_LIMIT_GRP_NUM_MAX = 16;
@@ -535,10 +535,10 @@ namespace BRAVEBEX.Repeater.CPS
             public byte u8Rsv2;
 
             /// <summary>
-            /// Sized by the literal 16, which equals the REPEATER_LIMIT_GRP_NUM_MAX that the read
-            /// reply uses. The 64 bytes here must match the 64 there.
+            /// Sized by REPEATER_LIMIT_GRP_NUM_MAX, as in the read reply, so the 64 bytes here
+            /// match the 64 there.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = REPEATER_LIMIT_GRP_NUM_MAX)]
             public UInt32[] u32LimitGrpNo; //道默认通话限制组
 
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
