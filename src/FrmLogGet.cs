@@ -120,11 +120,11 @@ namespace BRAVEBEX.Repeater.CPS
                 progressBar1.Show();
                 // Only the request is sent here; reply blocks arrive later through the receive
                 // handlers. Any other connection type sends nothing.
-                if (PublicVar._connType == 1)
+                if (PublicVar._connType == PublicVar.ConnectionType.Serial)
                 {
                     getLogFileEx();
                 }
-                else if (PublicVar._connType == 2)
+                else if (PublicVar._connType == PublicVar.ConnectionType.Network)
                 {
                     getLogFile();
                 }

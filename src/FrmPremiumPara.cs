@@ -118,7 +118,7 @@ namespace BRAVEBEX.Repeater.CPS
 
             // A _connType of 1 takes the serial path, 2 takes the network path, and any other
             // value does nothing.
-            if (PublicVar._connType == 1)
+            if (PublicVar._connType == PublicVar.ConnectionType.Serial)
             {
                 // The "paracfgstart" indicator must succeed before the framed read request is
                 // sent. If the request itself fails, "paracfgstop" is sent to close the session
@@ -140,7 +140,7 @@ namespace BRAVEBEX.Repeater.CPS
                     COMProtal.Instance.SendIndicateEx("paracfgstop", false);
                 }
             }
-            else if (PublicVar._connType == 2)
+            else if (PublicVar._connType == PublicVar.ConnectionType.Network)
             {
                 // Without a target IP, the method returns before anything is built, and
                 // ReadCalcMac keeps its current contents.
@@ -201,7 +201,7 @@ namespace BRAVEBEX.Repeater.CPS
                 PublicVar.currRWPasswd.WriteCalcMac = new byte[32];
             }
 
-            if (PublicVar._connType == 1)
+            if (PublicVar._connType == PublicVar.ConnectionType.Serial)
             {
                 if (COMProtal.Instance.SendIndicateEx("paracfgstart", true))
                 {
@@ -217,7 +217,7 @@ namespace BRAVEBEX.Repeater.CPS
                     COMProtal.Instance.SendIndicateEx("paracfgstop", false);
                 }
             }
-            else if (PublicVar._connType == 2)
+            else if (PublicVar._connType == PublicVar.ConnectionType.Network)
             {
                 if (string.IsNullOrEmpty(PublicVar.RepeaterRouter.TargetIP)) return;
 

@@ -204,7 +204,7 @@ namespace BRAVEBEX.Repeater.CPS
             try
             {
 
-                if (PublicVar._connType == 1)
+                if (PublicVar._connType == PublicVar.ConnectionType.Serial)
                 {
                     // The serial link uses 256-byte blocks. Because the archive is at most
                     // 12582912 bytes, blockNum stays at or below 49152, which fits the UInt16
@@ -228,7 +228,7 @@ namespace BRAVEBEX.Repeater.CPS
                 progressBar1.Maximum = blockNum;
 
                 //发送开始指令
-                if (PublicVar._connType == 1)
+                if (PublicVar._connType == PublicVar.ConnectionType.Serial)
                 {
                     // The serial transfer must first be opened with paracfgstart; if that is
                     // refused, paracfgstop is sent and nothing else goes out.
@@ -255,7 +255,7 @@ namespace BRAVEBEX.Repeater.CPS
                     {
                         Thread.Sleep(30);
                     }
-                    if (PublicVar._connType == 1)
+                    if (PublicVar._connType == PublicVar.ConnectionType.Serial)
                     {
                         sendMsg = packetFileEx(bytBlock, i, blockNum, blockLen, zipName, sequenceNo);
                         // When the size divides evenly, there is no remainder block, so the last
@@ -275,7 +275,7 @@ namespace BRAVEBEX.Repeater.CPS
                             succeed = COMProtal.Instance.sendIndicateEx(sendMsg, false, 0);
                         }
                     }
-                    else if (PublicVar._connType == 2)
+                    else if (PublicVar._connType == PublicVar.ConnectionType.Network)
                     {
                         sendMsg = packetFile(bytBlock, i, blockNum, blockLen, zipName, sequenceNo);
                         if (blockNum == count && i == count - 1)
@@ -308,7 +308,7 @@ namespace BRAVEBEX.Repeater.CPS
                     }
 
                     Thread.Sleep(30);
-                    if (PublicVar._connType == 1)
+                    if (PublicVar._connType == PublicVar.ConnectionType.Serial)
                     {
                         sendMsg = packetFileEx(bytBlock, i, blockNum, leaveLen, zipName, sequenceNo);
                         // This is always the final block, so it waits for the reply, with a longer
@@ -319,7 +319,7 @@ namespace BRAVEBEX.Repeater.CPS
                             COMProtal.Instance.SendIndicateEx("paracfgstop", false);
                         }
                     }
-                    else if (PublicVar._connType == 2)
+                    else if (PublicVar._connType == PublicVar.ConnectionType.Network)
                     {
                         sendMsg = packetFile(bytBlock, i, blockNum, leaveLen, zipName, sequenceNo);
                         succeed = RxTxProtal.Instance.sendIndicate(new List<NERouter>() { PublicVar.RepeaterRouter }, sendMsg, true, 20000);
