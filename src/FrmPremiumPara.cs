@@ -150,7 +150,7 @@ namespace BRAVEBEX.Repeater.CPS
                 req = new ConfigMessage.MSG_PARACFG_Run_ReadHideReq();
                 // These are the same message type and length that sendPremiumParaReadReq uses, but
                 // this message goes out without the header and ender frame.
-                req.struMsgHeader.u16MsgType = 0x468;
+                req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ;
                 req.struMsgHeader.u16MsgLen = 32;
                 req.struMsgHeader.u8MsgClass = 0;
                 req.u8CalcMac = new byte[32];
@@ -225,7 +225,7 @@ namespace BRAVEBEX.Repeater.CPS
                 req = new ConfigMessage.MSG_PARACFG_Run_WriteHide();
                 // 0x46a with length 180 is the write counterpart of the read message.
                 // sendPremiumParaWriteReq sets the same two values for the serial structure.
-                req.struMsgHeader.u16MsgType = 0x46a;
+                req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE;
                 req.struMsgHeader.u16MsgLen = 180;
                 req.struMsgHeader.u8MsgClass = 0;
                 req.u8CalcMac = new byte[32];
@@ -360,7 +360,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex req;
             req = new ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex();
-            req.struMsgHeader.u16MsgType = 0x468;
+            req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ;
             // u8MsgClass is not set here, unlike the network request, so it keeps its default
             // value.
             req.struMsgHeader.u16MsgLen = 32;
@@ -413,7 +413,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex req;
             req = new ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex();
-            req.struMsgHeader.u16MsgType = 0x46a;
+            req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE;
             req.struMsgHeader.u16MsgLen = 180;
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);

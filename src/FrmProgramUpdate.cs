@@ -367,7 +367,7 @@ namespace BRAVEBEX.Repeater.CPS
             // the start, and the block data goes after the first 52 bytes. u16MsgLen counts the 44
             // plus the block.
             ConfigMessage.MSG_PARACFG_Run_Update msgFile = new ConfigMessage.MSG_PARACFG_Run_Update();
-            msgFile.struMsgHeader.u16MsgType = 1106;
+            msgFile.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_FILE_UPDATE;
             msgFile.struMsgHeader.u16MsgLen = (UInt16)(44 + blockLen);
             msgFile.struMsgHeader.u8MsgClass = 0;
             msgFile.u8FileName = new Byte[32];
@@ -392,7 +392,7 @@ namespace BRAVEBEX.Repeater.CPS
             // a 4-byte end marker. Example with blockLen 256: u16Length is 308 and the buffer is
             // 316 bytes, with data at 56–311 and the ender at 312–315.
             var msgContent = new ConfigMessageEx.MSG_PARACFG_Run_Update();
-            msgContent.struMsgHeader.u16MsgType = 1106;
+            msgContent.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_FILE_UPDATE;
             msgContent.struMsgHeader.u16MsgLen = (UInt16)(44 + blockLen);
             msgContent.u8FileName = new Byte[32];
             System.Text.Encoding.UTF8.GetBytes((new FileInfo(zipName)).Name).CopyTo(msgContent.u8FileName, 0);
