@@ -398,8 +398,8 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessage.MSG_PARACFG_Run_UploadLogReq req = new ConfigMessage.MSG_PARACFG_Run_UploadLogReq();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_UPLOAD_LOG_REQ;
-            req.struMsgHeader.u16MsgLen = 32;
-            req.struMsgHeader.u8MsgClass = 0x00;
+            req.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_UploadLogReq.NOHEADERLENGTH;
+            req.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
             req.u8CalcMac = new byte[32];
             PublicVar.currRWPasswd.ReadCalcMac.CopyTo(req.u8CalcMac, 0);
             // 发送请求
@@ -493,7 +493,7 @@ namespace BRAVEBEX.Repeater.CPS
             //buf所需长度=header(4)+beginmsg14+endermsg(4)
             ConfigMessageEx.MSG_PARACFG_Run_UploadLogReq req = new ConfigMessageEx.MSG_PARACFG_Run_UploadLogReq();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_UPLOAD_LOG_REQ;//读日志请求
-            req.struMsgHeader.u16MsgLen = 32;//request没有具体的消息内容，所以消息长度为0 其余为32字节
+            req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_UploadLogReq.NOHEADERLENGTH;//request没有具体的消息内容，所以消息长度为0 其余为32字节
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
             ConfigMessageEx.STRU_PARACFG_HEADER header = new ConfigMessageEx.STRU_PARACFG_HEADER();

@@ -151,8 +151,8 @@ namespace BRAVEBEX.Repeater.CPS
                 // These are the same message type and length that sendPremiumParaReadReq uses, but
                 // this message goes out without the header and ender frame.
                 req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ;
-                req.struMsgHeader.u16MsgLen = 32;
-                req.struMsgHeader.u8MsgClass = 0;
+                req.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_ReadHideReq.NOHEADERLENGTH;
+                req.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 req.u8CalcMac = new byte[32];
                 // CopyTo into the 32-byte field requires ReadCalcMac to be no longer than 32
                 // bytes, or it throws ArgumentException. A shorter source fills only the front of
@@ -226,8 +226,8 @@ namespace BRAVEBEX.Repeater.CPS
                 // 0x46a with length 180 is the write counterpart of the read message.
                 // sendPremiumParaWriteReq sets the same two values for the serial structure.
                 req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE;
-                req.struMsgHeader.u16MsgLen = 180;
-                req.struMsgHeader.u8MsgClass = 0;
+                req.struMsgHeader.u16MsgLen = ConfigMessage.MSG_PARACFG_Run_WriteHide.NOHEADERLENGTH;
+                req.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
                 req.u8CalcMac = new byte[32];
                 PublicVar.currRWPasswd.WriteCalcMac.CopyTo(req.u8CalcMac, 0);
                 // The box holds milliseconds, and the field stores 60 ms units: 300 becomes 5.
@@ -363,7 +363,7 @@ namespace BRAVEBEX.Repeater.CPS
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ;
             // u8MsgClass is not set here, unlike the network request, so it keeps its default
             // value.
-            req.struMsgHeader.u16MsgLen = 32;
+            req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex.NOHEADERLENGTH;
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
 
@@ -414,7 +414,7 @@ namespace BRAVEBEX.Repeater.CPS
             ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex req;
             req = new ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE;
-            req.struMsgHeader.u16MsgLen = 180;
+            req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex.NOHEADERLENGTH;
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
             req.u16TailToneTime = (ushort)(int.Parse(this.txtTailToneLen.Text.Trim()) / 60);

@@ -368,8 +368,8 @@ namespace BRAVEBEX.Repeater.CPS
             // plus the block.
             ConfigMessage.MSG_PARACFG_Run_Update msgFile = new ConfigMessage.MSG_PARACFG_Run_Update();
             msgFile.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_FILE_UPDATE;
-            msgFile.struMsgHeader.u16MsgLen = (UInt16)(44 + blockLen);
-            msgFile.struMsgHeader.u8MsgClass = 0;
+            msgFile.struMsgHeader.u16MsgLen = (UInt16)(ConfigMessage.MSG_PARACFG_Run_Update.NOHEADERLENGTH + blockLen);
+            msgFile.struMsgHeader.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
             msgFile.u8FileName = new Byte[32];
             // The UTF-8 file name must fit the 32-byte field; a longer name makes CopyTo throw,
             // and downloadFile's catch turns that into false. The timestamp names from
@@ -393,7 +393,7 @@ namespace BRAVEBEX.Repeater.CPS
             // 316 bytes, with data at 56–311 and the ender at 312–315.
             var msgContent = new ConfigMessageEx.MSG_PARACFG_Run_Update();
             msgContent.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_FILE_UPDATE;
-            msgContent.struMsgHeader.u16MsgLen = (UInt16)(44 + blockLen);
+            msgContent.struMsgHeader.u16MsgLen = (UInt16)(ConfigMessageEx.MSG_PARACFG_Run_Update.NOHEADERLENGTH + blockLen);
             msgContent.u8FileName = new Byte[32];
             System.Text.Encoding.UTF8.GetBytes((new FileInfo(zipName)).Name).CopyTo(msgContent.u8FileName, 0);
             msgContent.u32SeqNo = seqNo;
