@@ -497,13 +497,13 @@ namespace BRAVEBEX.Repeater.CPS
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
             ConfigMessageEx.STRU_PARACFG_HEADER header = new ConfigMessageEx.STRU_PARACFG_HEADER();
-            header.u8HeaderFlag1 = (byte)0xAB;
-            header.u8HeaderFlag2 = (byte)0xCD;
-            header.u16Length = (ushort)40;
+            header.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            header.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
+            header.u16Length = 40;
             ConfigMessageEx.STRU_PARACFG_ENDER ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
-            ender.u16CRC = (ushort)0xFFFF;
-            ender.u8EnderFlag1 = (byte)0xDC;
-            ender.u8EnderFlag2 = (byte)0xBA;
+            ender.u16CRC = 0xFFFF;
+            ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
             byte[] buf = new byte[4 + header.u16Length + 4];
 
             BytesConverter.StructToBytes(header).CopyTo(buf, 0);

@@ -371,8 +371,8 @@ namespace BRAVEBEX.Repeater.CPS
             header = new ConfigMessageEx.STRU_PARACFG_HEADER();
             // The two flag bytes and the ender flags below are fixed constants shared with
             // sendPremiumParaWriteReq. Only u16Length differs between the two frames.
-            header.u8HeaderFlag1 = 0xAB;
-            header.u8HeaderFlag2 = 0xCD;
+            header.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            header.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             // 0x28 is 40: the byte count between the header and the ender, which is 8 more than
             // the 32 in u16MsgLen.
             header.u16Length = 0x28;
@@ -381,8 +381,8 @@ namespace BRAVEBEX.Repeater.CPS
             // The CRC field is set to the constant 0xFFFF and is not computed from the frame
             // contents.
             ender.u16CRC = 0xFFFF;
-            ender.u8EnderFlag1 = 0xDC;
-            ender.u8EnderFlag2 = 0xBA;
+            ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
 
             byte[] bReq = BytesConverter.StructToBytes(req);
             bReq = PublicOpr.ByteNorOrPara(bReq, req.struMsgHeader.u16MsgLen, 8);
@@ -491,16 +491,16 @@ namespace BRAVEBEX.Repeater.CPS
 
 			ConfigMessageEx.STRU_PARACFG_HEADER header;
             header = new ConfigMessageEx.STRU_PARACFG_HEADER();
-            header.u8HeaderFlag1 = 0xAB;
-            header.u8HeaderFlag2 = 0xCD;
+            header.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            header.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             // 0xBC is 188, 8 more than the 180 in u16MsgLen, so the full frame is 4 + 188 + 4 =
             // 196 bytes, with the ender at offset 192.
             header.u16Length = 0xBC;
             ConfigMessageEx.STRU_PARACFG_ENDER ender;
             ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
             ender.u16CRC = 0xFFFF;
-            ender.u8EnderFlag1 = 0xDC;
-            ender.u8EnderFlag2 = 0xBA;
+            ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
 
             byte[] bReq = BytesConverter.StructToBytes(req);
             bReq = PublicOpr.ByteNorOrPara(bReq, req.struMsgHeader.u16MsgLen, 8);

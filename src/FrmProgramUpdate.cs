@@ -402,16 +402,16 @@ namespace BRAVEBEX.Repeater.CPS
             msgContent.u16ByteCount = (UInt16)blockLen;
 
             var header = new ConfigMessageEx.STRU_PARACFG_HEADER();
-            header.u8HeaderFlag1 = 0xab;
-            header.u8HeaderFlag2 = 0xcd;
+            header.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
+            header.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             header.u16Length = (UInt16)(44 + blockLen + 8);
 
             var ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
             // The ender carries a fixed 0xffff in its CRC field, not a value computed over the
             // frame.
             ender.u16CRC = 0xffff;
-            ender.u8EnderFlag1 = 0xdc;
-            ender.u8EnderFlag2 = 0xba;
+            ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
+            ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
 
             var buf = new byte[4 + (header.u16Length) + 4];
             BytesConverter.StructToBytes(header).CopyTo(buf, 0);
