@@ -236,7 +236,7 @@ namespace BRAVEBEX.Repeater.CPS
             parameters.Neighbours = new List<string>();
             // At most 15 neighbour addresses. The first zero ends the list, and entries after it
             // are ignored.
-            for (int i = 0; i < 15; i++)
+            for (int i = 0; i < ConfigMessage.REPEATER_MAX_NUM - 1; i++)
             {
                 if (para.u32AdjacentRepeaterIp[i] == 0)
                 {
@@ -248,7 +248,7 @@ namespace BRAVEBEX.Repeater.CPS
             //Limit MsAddress
             parameters.MsStartAddrs = new List<string>();
             parameters.MsEndAddrs = new List<string>();
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < ConfigMessage.REPEATER_WHITELIST_MS_SRC_RANGE_NUM_MAX; i++)
             {
                 // At most 16 segments. A zero start or end ends the list, and MsStartAddrs and
                 // MsEndAddrs stay the same length, pairing entry by entry.
@@ -296,7 +296,7 @@ namespace BRAVEBEX.Repeater.CPS
             parameters.LimitGroup.DbSlotTxFlag = para2.u8LimitGrpDbSlotTx;
             parameters.LimitGroup.LimitGrpNos = new List<string>();
             // At most 16 group numbers. The first zero ends the list.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < ConfigMessage.REPEATER_LIMIT_GRP_NUM_MAX; i++)
             {
                 if (para2.u32LimitGrpNo[i] == 0)
                 {
@@ -387,7 +387,7 @@ namespace BRAVEBEX.Repeater.CPS
             }
 
             parameters.Neighbours = new List<string>();
-            for (int i = 0; i < 15; i++)
+            for (int i = 0; i < ConfigMessageEx.REPEATER_MAX_NUM - 1; i++)
             {
                 if (para.u32AdjacentRepeaterIp[i] == 0)
                 {
@@ -399,7 +399,7 @@ namespace BRAVEBEX.Repeater.CPS
             //Limit MsAddress
             parameters.MsStartAddrs = new List<string>();
             parameters.MsEndAddrs = new List<string>();
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < ConfigMessageEx.REPEATER_WHITELIST_MS_SRC_RANGE_NUM_MAX; i++)
             {
                 if (para.struAllowMsSrcSegment[i].u32AddrStart == 0 || para.struAllowMsSrcSegment[i].u32AddrEnd == 0)
                 {
@@ -442,7 +442,7 @@ namespace BRAVEBEX.Repeater.CPS
             parameters.LimitGroup.LimitGrpFlag = para2.u8LimitGrpFlag;
             parameters.LimitGroup.DbSlotTxFlag = para2.u8LimitGrpDbSlotTx;
             parameters.LimitGroup.LimitGrpNos = new List<string>();
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < ConfigMessageEx.REPEATER_LIMIT_GRP_NUM_MAX; i++)
             {
                 if (para2.u32LimitGrpNo[i] == 0)
                 {
