@@ -47,7 +47,7 @@ namespace BRAVEBEX.Repeater.CPS
             // The default RepeaterType value shows neither the link-type group nor the mesh group.
             // The preamble and auto-activation row stays visible, so grpOtherPara keeps its full
             // height.
-            if (PublicVar.RType == default(RepeaterType))
+            if (PublicVar.RType == RepeaterType.Normal)
             {
                 this.grpLinkTypePara.Visible = false;
 				this.grpMeshPara.Visible = false;
@@ -146,8 +146,7 @@ namespace BRAVEBEX.Repeater.CPS
                 // ReadCalcMac keeps its current contents.
                 if (string.IsNullOrEmpty(PublicVar.RepeaterRouter.TargetIP)) return;
 
-                ConfigMessage.MSG_PARACFG_Run_ReadHideReq req;
-                req = new ConfigMessage.MSG_PARACFG_Run_ReadHideReq();
+                ConfigMessage.MSG_PARACFG_Run_ReadHideReq req = new ConfigMessage.MSG_PARACFG_Run_ReadHideReq();
                 // These are the same message type and length that sendPremiumParaReadReq uses, but
                 // this message goes out without the header and ender frame.
                 req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ;
@@ -221,8 +220,7 @@ namespace BRAVEBEX.Repeater.CPS
             {
                 if (string.IsNullOrEmpty(PublicVar.RepeaterRouter.TargetIP)) return;
 
-                ConfigMessage.MSG_PARACFG_Run_WriteHide req;
-                req = new ConfigMessage.MSG_PARACFG_Run_WriteHide();
+                ConfigMessage.MSG_PARACFG_Run_WriteHide req = new ConfigMessage.MSG_PARACFG_Run_WriteHide();
                 // 0x46a with length 180 is the write counterpart of the read message.
                 // sendPremiumParaWriteReq sets the same two values for the serial structure.
                 req.struMsgHeader.u16MsgType = (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE;
@@ -358,8 +356,7 @@ namespace BRAVEBEX.Repeater.CPS
         /// </summary>
         private bool sendPremiumParaReadReq(byte[] mac)
         {
-            ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex req;
-            req = new ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex();
+            ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex req = new ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ;
             // u8MsgClass is not set here, unlike the network request, so it keeps its default
             // value.
@@ -367,8 +364,7 @@ namespace BRAVEBEX.Repeater.CPS
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
 
-            ConfigMessageEx.STRU_PARACFG_HEADER header;
-            header = new ConfigMessageEx.STRU_PARACFG_HEADER();
+            ConfigMessageEx.STRU_PARACFG_HEADER header = new ConfigMessageEx.STRU_PARACFG_HEADER();
             // The two flag bytes and the ender flags below are fixed constants shared with
             // sendPremiumParaWriteReq. Only u16Length differs between the two frames.
             header.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
@@ -376,8 +372,7 @@ namespace BRAVEBEX.Repeater.CPS
             // 0x28 is 40: the byte count between the header and the ender, which is 8 more than
             // the 32 in u16MsgLen.
             header.u16Length = 0x28;
-            ConfigMessageEx.STRU_PARACFG_ENDER ender;
-            ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
+            ConfigMessageEx.STRU_PARACFG_ENDER ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
             // The CRC field is set to the constant 0xFFFF and is not computed from the frame
             // contents.
             ender.u16CRC = 0xFFFF;
@@ -399,8 +394,7 @@ namespace BRAVEBEX.Repeater.CPS
 
             // The timeout argument is 2000 here and 5000 in the write frame, matching the network
             // path.
-            bool result = COMProtal.Instance.sendIndicateEx(reqAll, true, 2000);
-            return result;
+            return COMProtal.Instance.sendIndicateEx(reqAll, true, 2000);
         }
 
         /// <summary>
@@ -411,8 +405,7 @@ namespace BRAVEBEX.Repeater.CPS
         /// </summary>
         private bool sendPremiumParaWriteReq(byte[] mac)
         {
-            ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex req;
-            req = new ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex();
+            ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex req = new ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE;
             req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_WriteHide_Ex.NOHEADERLENGTH;
             req.u8CalcMac = new byte[32];
@@ -489,15 +482,13 @@ namespace BRAVEBEX.Repeater.CPS
 			req.u32DigitSqlInLevel = uint.Parse(txtDigitSqlInLevel.Text.Trim());
 			req.fDigitSqlRefInLevel = float.Parse(txtDigitSqlRefInLevel.Text.Trim());
 
-			ConfigMessageEx.STRU_PARACFG_HEADER header;
-            header = new ConfigMessageEx.STRU_PARACFG_HEADER();
+			ConfigMessageEx.STRU_PARACFG_HEADER header = new ConfigMessageEx.STRU_PARACFG_HEADER();
             header.u8HeaderFlag1 = ConfigMessageEx.PARACFG_HEADER_FLAG1;
             header.u8HeaderFlag2 = ConfigMessageEx.PARACFG_HEADER_FLAG2;
             // 0xBC is 188, 8 more than the 180 in u16MsgLen, so the full frame is 4 + 188 + 4 =
             // 196 bytes, with the ender at offset 192.
             header.u16Length = 0xBC;
-            ConfigMessageEx.STRU_PARACFG_ENDER ender;
-            ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
+            ConfigMessageEx.STRU_PARACFG_ENDER ender = new ConfigMessageEx.STRU_PARACFG_ENDER();
             ender.u16CRC = 0xFFFF;
             ender.u8EnderFlag1 = ConfigMessageEx.PARACFG_ENDER_FLAG1;
             ender.u8EnderFlag2 = ConfigMessageEx.PARACFG_ENDER_FLAG2;
@@ -513,8 +504,7 @@ namespace BRAVEBEX.Repeater.CPS
 
             // A false result makes btnWrite_Click send "paracfgstop". A true result only means the
             // frame was handed over, and the device's answer arrives later.
-            bool result = COMProtal.Instance.sendIndicateEx(reqAll, true, 5000);
-            return result;
+            return COMProtal.Instance.sendIndicateEx(reqAll, true, 5000);
         }
 
         /// <summary>
@@ -900,7 +890,7 @@ namespace BRAVEBEX.Repeater.CPS
                 this.txtSlickModulus.Text = para.s16DemodSmoothFactor.ToString();
                 // nudSyncNum accepts only 1 to 24, so a reply outside that range throws
                 // ArgumentOutOfRangeException and ends the method with false.
-                this.nudSyncNum.Value = (decimal)(para.u16SyncValidThreshold);
+                this.nudSyncNum.Value = para.u16SyncValidThreshold;
                 // "x8" pads to 8 lowercase hex digits, so 255 shows as "000000ff", and the vocoder
                 // values use "x4", so 0x1a shows as "001a". Both forms parse back under the hex
                 // checks.
@@ -932,9 +922,9 @@ namespace BRAVEBEX.Repeater.CPS
 
                 // Each of these combos has two items, so a flag above 1 throws
                 // ArgumentOutOfRangeException and the remaining fields are left unchanged.
-                this.cmbPocValid.SelectedIndex = (int)para.u8PocValid;
-                this.cmbBackside.SelectedIndex = (int)para.u8BackpackFlag;
-                this.cmbPreambleActive.SelectedIndex = (int)para.u8PreambleActiveFlag;
+                this.cmbPocValid.SelectedIndex = para.u8PocValid;
+                this.cmbBackside.SelectedIndex = para.u8BackpackFlag;
+                this.cmbPreambleActive.SelectedIndex = para.u8PreambleActiveFlag;
                 // Converts 60 ms units back to milliseconds, so 5 becomes "300". The result always
                 // passes the multiple-of-60 check, though not necessarily the 1200 upper limit.
                 this.txtTailToneLen.Text = (para.u16TailToneTime * 60).ToString();
@@ -957,9 +947,9 @@ namespace BRAVEBEX.Repeater.CPS
                 {
                     this.txtPeriodActiveTime.Text = string.Empty;
                 }
-                this.cmbLinkFlag.SelectedIndex = (int)para.u8OnlyLinkFlag;
-                this.cmbNetTransferFlag.SelectedIndex = (int)para.u8DoubleFreqLinkFlag;
-                this.cmbAirTransferFlag.SelectedIndex = (int)para.u8AirNoTransferFlag;
+                this.cmbLinkFlag.SelectedIndex = para.u8OnlyLinkFlag;
+                this.cmbNetTransferFlag.SelectedIndex = para.u8DoubleFreqLinkFlag;
+                this.cmbAirTransferFlag.SelectedIndex = para.u8AirNoTransferFlag;
 				this.nudDpPocSpeakerVolume.Value = para.s8DpPocSpeakerVolume;
 				this.nudDpAnaSpeakerVolume.Value = para.s8DpAnaSpeakerVolume;
 				this.nudDpMicAgcTarget.Value = para.u8DpMicAgcTarget;
@@ -978,7 +968,7 @@ namespace BRAVEBEX.Repeater.CPS
 					// For other types these controls are reset to their designer defaults, index 0
 					// and 5, so a later write sends policy 1 and count 5.
 					this.cmbAirTransferPolicy.SelectedIndex = 0;
-					this.nudTerminatorSentCnt.Value = new decimal(5);
+					this.nudTerminatorSentCnt.Value = 5;
 				}
 				// Uses the default float ToString in the current culture, so the text parses back
 				// with float.Parse in the write paths on the same machine.
@@ -1020,7 +1010,7 @@ namespace BRAVEBEX.Repeater.CPS
                 this.txtSyncPeakMax.Text = para.s16SyncPeakMaxThre.ToString();
                 this.txtSyncPeakMin.Text = para.s16SyncPeakMinThre.ToString();
                 this.txtSlickModulus.Text = para.s16DemodSmoothFactor.ToString();
-                this.nudSyncNum.Value = (decimal)(para.u16SyncValidThreshold);
+                this.nudSyncNum.Value = para.u16SyncValidThreshold;
                 this.txtToneAdjudge.Text = para.u32AnaCtssPwThr.ToString("x8");
                 this.txtVocode0.Text = para.u16AselpCheckSeq[0].ToString("x4");
                 this.txtVocode1.Text = para.u16AselpCheckSeq[1].ToString("x4");
@@ -1047,9 +1037,9 @@ namespace BRAVEBEX.Repeater.CPS
                 this.txtVocode22.Text = para.u16AselpCheckSeq[22].ToString("x4");
                 this.txtVocode23.Text = para.u16AselpCheckSeq[23].ToString("x4");
 
-                this.cmbPocValid.SelectedIndex = (int)para.u8PocValid;
-                this.cmbBackside.SelectedIndex = (int)para.u8BackpackFlag;
-                this.cmbPreambleActive.SelectedIndex = (int)para.u8PreambleActiveFlag;
+                this.cmbPocValid.SelectedIndex = para.u8PocValid;
+                this.cmbBackside.SelectedIndex = para.u8BackpackFlag;
+                this.cmbPreambleActive.SelectedIndex = para.u8PreambleActiveFlag;
                 this.txtTailToneLen.Text = (para.u16TailToneTime * 60).ToString();
                 this.txtSwrCheckLevel.Text = para.fSwrCheckLevel.ToString("0.00");
                 if (para.s32PeriodActiveTime == -1)
@@ -1068,9 +1058,9 @@ namespace BRAVEBEX.Repeater.CPS
                 {
                     this.txtPeriodActiveTime.Text = string.Empty;
                 }
-                this.cmbLinkFlag.SelectedIndex = (int)para.u8OnlyLinkFlag;
-                this.cmbNetTransferFlag.SelectedIndex = (int)para.u8DoubleFreqLinkFlag;
-                this.cmbAirTransferFlag.SelectedIndex = (int)para.u8AirNoTransferFlag;
+                this.cmbLinkFlag.SelectedIndex = para.u8OnlyLinkFlag;
+                this.cmbNetTransferFlag.SelectedIndex = para.u8DoubleFreqLinkFlag;
+                this.cmbAirTransferFlag.SelectedIndex = para.u8AirNoTransferFlag;
 				this.nudDpPocSpeakerVolume.Value = para.s8DpPocSpeakerVolume;
 				this.nudDpAnaSpeakerVolume.Value = para.s8DpAnaSpeakerVolume;
 				this.nudDpMicAgcTarget.Value = para.u8DpMicAgcTarget;
@@ -1087,7 +1077,7 @@ namespace BRAVEBEX.Repeater.CPS
 				else
                 {
 					this.cmbAirTransferPolicy.SelectedIndex = 0;
-					this.nudTerminatorSentCnt.Value = new decimal(5);
+					this.nudTerminatorSentCnt.Value = 5;
 				}
 				this.txtRssiValue.Text = para.fRssiValue.ToString();
 				this.txtSqlInLevel0.Text = para.u32SqlInLevel0.ToString();

@@ -417,7 +417,7 @@ namespace BRAVEBEX.Repeater.CPS
             BytesConverter.StructToBytes(header).CopyTo(buf, 0);
             BytesConverter.StructToBytes(msgContent).CopyTo(buf, 4);
             data.CopyTo(buf, 56);
-            BytesConverter.StructToBytes(ender).CopyTo(buf, 4 + (ushort)(header.u16Length));
+            BytesConverter.StructToBytes(ender).CopyTo(buf, 4 + header.u16Length);
 
             return buf;
         }
@@ -430,7 +430,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessage.MSG_PARACFG_Run_UpdateResult innerContent
                 = (ConfigMessage.MSG_PARACFG_Run_UpdateResult)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessage.MSG_PARACFG_Run_UpdateResult));
-            bool updateSucceed = innerContent.u8Result == 0x00 ? true : false;
+            bool updateSucceed = innerContent.u8Result == 0x00;
             UpdateEventHandler uh = new UpdateEventHandler(displayUpdateResult);
             this.BeginInvoke(uh, new object[] { updateSucceed });
         }
@@ -443,7 +443,7 @@ namespace BRAVEBEX.Repeater.CPS
         {
             var innerContent
                 = (ConfigMessageEx.MSG_PARACFG_Run_UpdateResult)BytesConverter.BytesToStuct(recMsg, typeof(ConfigMessageEx.MSG_PARACFG_Run_UpdateResult));
-            bool updateSucceed = innerContent.u8Result == 0x00 ? true : false;
+            bool updateSucceed = innerContent.u8Result == 0x00;
             UpdateEventHandler uh = new UpdateEventHandler(displayUpdateResult);
             this.BeginInvoke(uh, new object[] { updateSucceed });
         }

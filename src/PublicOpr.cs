@@ -269,7 +269,7 @@ namespace BRAVEBEX.Repeater.CPS
             {
                 parameters.ContactNames.Add(Encoding.Default.GetString(para2.struContacts[i].contactName).Trim('\0'));
                 parameters.ContactNos.Add(Int32.Parse(para2.struContacts[i].u32Address.ToString()));
-                parameters.ContactTypes.Add(Int32.Parse(para2.struContacts[i].u8CallType.ToString()));
+                parameters.ContactTypes.Add(para2.struContacts[i].u8CallType);
             }
 
             parameters.Panel.CallTxContactIndex = para2.struDpCallInfo.s16TxContactIndex;
@@ -416,7 +416,7 @@ namespace BRAVEBEX.Repeater.CPS
             {
                 parameters.ContactNames.Add(Encoding.Default.GetString(para2.struContacts[i].contactName).Trim('\0'));
                 parameters.ContactNos.Add(Int32.Parse(para2.struContacts[i].u32Address.ToString()));
-                parameters.ContactTypes.Add(Int32.Parse(para2.struContacts[i].u8CallType.ToString()));
+                parameters.ContactTypes.Add(para2.struContacts[i].u8CallType);
             }
 
             parameters.Panel.CallTxContactIndex = para2.struDpCallInfo.s16TxContactIndex;
