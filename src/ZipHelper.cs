@@ -91,19 +91,19 @@ namespace BRAVEBEX.Repeater.CPS
                         Directory.CreateDirectory(Path.GetDirectoryName(destPath));
                         using (FileStream fsOut = File.Create(destPath))
                         {
-                            int buffSize = 2048;
-                            byte[] buffer = new byte[buffSize];
+                            byte[] buffer = new byte[2048];
+                            int bytesRead;
 
                             while (true)
                             {
                                 // Read returns only the current entry's data and returns 0 at its
                                 // end.
-                                buffSize = zipReader.Read(buffer, 0, buffer.Length);
-                                if (buffSize <= 0)
+                                bytesRead = zipReader.Read(buffer, 0, buffer.Length);
+                                if (bytesRead <= 0)
                                 {
                                     break;
                                 }
-                                fsOut.Write(buffer, 0, buffSize);
+                                fsOut.Write(buffer, 0, bytesRead);
                             }
                         }
                     }
