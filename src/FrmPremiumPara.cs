@@ -358,8 +358,6 @@ namespace BRAVEBEX.Repeater.CPS
         {
             ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex req = new ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex();
             req.struMsgHeader.u16MsgType = (ushort)ConfigMessageEx.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ;
-            // u8MsgClass is not set here, unlike the network request, so it keeps its default
-            // value.
             req.struMsgHeader.u16MsgLen = ConfigMessageEx.MSG_PARACFG_Run_ReadHideReq_Ex.NOHEADERLENGTH;
             req.u8CalcMac = new byte[32];
             mac.CopyTo(req.u8CalcMac, 0);
