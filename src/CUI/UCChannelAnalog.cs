@@ -109,7 +109,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             // Whatever record was held before the first Load is replaced by a fresh default here,
             // and the current title text becomes its name.
             _configPara = PublicOpr.GetDefaultChannelPara();
-            _configPara.ChannelMode = 1;
+            _configPara.ChannelMode = (int)ChannelType.ANALOG;
             _configPara.Name = lblTitle.Text;
 
             ShowPara(_configPara);

@@ -106,7 +106,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 			}
 			// ChannelMode 0 leaves the per-slot vocoder box unticked; the code uses 3 for ticked.
 			_configPara = PublicOpr.GetDefaultChannelPara();
-			_configPara.ChannelMode = 0;
+			_configPara.ChannelMode = (int)ChannelType.DMR;
 			_configPara.Name = lblTitle.Text;
 			ShowPara(_configPara);
 		}
@@ -128,7 +128,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 				txtRxFreq.Text = _configPara.RxFreq.ToString();
 				cmbTxPower.SelectedIndex = _configPara.TxPowerLevel;
 				nudCC.Value = _configPara.ColorCode;
-				chkVocoder.Checked = _configPara.ChannelMode == 3;
+				chkVocoder.Checked = _configPara.ChannelMode == (int)ChannelType.DOUBLEVOCODER;
 				cmbVocoder.SelectedIndex = _configPara.Vocoder - 1;
 				cmbSlot1Vocoder.SelectedIndex = _configPara.VocoderSlot0 - 1;
 				cmbSlot2Vocoder.SelectedIndex = _configPara.VocoderSlot1 - 1;
@@ -271,7 +271,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 		{
 			grpVocoder.Enabled = chkVocoder.Checked;
 			// Ticked stores ChannelMode 3, unticked stores 0.
-			_configPara.ChannelMode = (chkVocoder.Checked ? 3 : 0);
+			_configPara.ChannelMode = (chkVocoder.Checked ? (int)ChannelType.DOUBLEVOCODER : (int)ChannelType.DMR);
 			if (chkVocoder.Checked)
 			{
 				// Ticking forces the slots apart: both at 0 moves slot 2 to (0+1)%2 = 1.

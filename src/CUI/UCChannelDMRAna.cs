@@ -109,7 +109,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             // The default record gets ChannelMode 2 and the current heading as its name, then goes
             // through ShowPara so every control matches it.
             this._configPara = PublicOpr.GetDefaultChannelPara();
-            this._configPara.ChannelMode = 2;
+            this._configPara.ChannelMode = (int)ChannelType.DMRAnalog;
             this._configPara.Name = lblTitle.Text;
             ShowPara(this._configPara);
         }

@@ -77,7 +77,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             // Replaces any record set earlier with defaults, mode 5 and the title as name, then
             // shows it.
             _configPara = PublicOpr.GetDefaultChannelPara();
-            _configPara.ChannelMode = 5;
+            _configPara.ChannelMode = (int)ChannelType.DMRPDT;
             _configPara.Name = this.lblTitle.Text;
             this.ShowPara(_configPara);
         }

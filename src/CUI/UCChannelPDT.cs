@@ -33,7 +33,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             }
             // ChannelPara is a struct, so the record is copied out, changed and put back.
             ChannelPara para = this.ConfigPara;
-            para.ChannelMode = 4;
+            para.ChannelMode = (int)ChannelType.PDT;
             this.ConfigPara = para;
         }
     }

@@ -28,7 +28,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         {
             // ChannelPara is a struct, so the record is copied out, changed and put back.
             ChannelPara para = this.ConfigPara;
-            para.ChannelMode = 6;
+            para.ChannelMode = (int)ChannelType.PDTAnalog;
             this.ConfigPara = para;
         }
     }

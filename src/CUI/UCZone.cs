@@ -60,7 +60,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                 // A TxPowerLevel of 0 shows as low, and any other value shows as high.
                 row.Cells[5].Value = chanlPara.TxPowerLevel == 0 ? PublicVar.RM.GetString("UCZone_PowerTypeLow") : PublicVar.RM.GetString("UCZone_PowerTypeHigh");
 
-                if(chanlPara.ChannelMode == 0) {
+                if(chanlPara.ChannelMode == (int)ChannelType.DMR) {
                     row.Cells[6].Value = chanlPara.ColorCode;
                     // On single-frequency and mesh repeaters the single Vocoder field fills both
                     // slot columns. Other repeater types read VocoderSlot0 for both of them.
@@ -84,7 +84,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                     // hidden below unless the repeater type is mesh.
                     row.Cells[16].Value = chanlPara.MeshAssRxFreq;
                     row.Cells[17].Value = "--";
-                }else if(chanlPara.ChannelMode == 4) {
+                }else if(chanlPara.ChannelMode == (int)ChannelType.PDT) {
                     row.Cells[6].Value = chanlPara.ColorCode;
                     row.Cells[7].Value = "--";
                     row.Cells[8].Value = "--";
@@ -97,7 +97,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                     row.Cells[15].Value = "--";
                     row.Cells[16].Value = chanlPara.MeshAssRxFreq;
                     row.Cells[17].Value = "--";
-                }else if(chanlPara.ChannelMode == 1) {
+                }else if(chanlPara.ChannelMode == (int)ChannelType.ANALOG) {
                     row.Cells[6].Value = "--";
                     row.Cells[7].Value = "--";
                     row.Cells[8].Value = "--";
@@ -115,7 +115,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                     row.Cells[15].Value = chanlPara.AnaTxTailType == 0 ? PublicVar.RM.GetString("UCZone_TailTypePhase") : PublicVar.RM.GetString("UCZone_TailTypeFreq");
                     row.Cells[16].Value = "--";
                     row.Cells[17].Value = "--";
-                }else if(chanlPara.ChannelMode == 2 || chanlPara.ChannelMode == 6) {
+                }else if(chanlPara.ChannelMode == (int)ChannelType.DMRAnalog || chanlPara.ChannelMode == (int)ChannelType.PDTAnalog) {
                     row.Cells[6].Value = chanlPara.ColorCode;
                     row.Cells[7].Value = "--";
                     row.Cells[8].Value = "--";
@@ -128,7 +128,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                     row.Cells[15].Value = chanlPara.AnaTxTailType == 0 ? PublicVar.RM.GetString("UCZone_TailTypePhase") : PublicVar.RM.GetString("UCZone_TailTypeFreq");
                     row.Cells[16].Value = "--";
                     row.Cells[17].Value = "--";
-                }else if(chanlPara.ChannelMode == 3) {
+                }else if(chanlPara.ChannelMode == (int)ChannelType.DOUBLEVOCODER) {
                     row.Cells[6].Value = chanlPara.ColorCode;
                     row.Cells[7].Value = chanlPara.VocoderSlot0 == 1 ? PublicVar.RM.GetString("UCZone_VocoderTypeAMBE") : PublicVar.RM.GetString("UCZone_VocoderTypeASELP");
                     row.Cells[8].Value = chanlPara.VocoderSlot1 == 1 ? PublicVar.RM.GetString("UCZone_VocoderTypeAMBE") : PublicVar.RM.GetString("UCZone_VocoderTypeASELP");
@@ -141,7 +141,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                     row.Cells[15].Value = "--";
                     row.Cells[16].Value = "--";
                     row.Cells[17].Value = "--";
-                }else if(chanlPara.ChannelMode == 5) {
+                }else if(chanlPara.ChannelMode == (int)ChannelType.DMRPDT) {
                     row.Cells[6].Value = chanlPara.ColorCode;
                     row.Cells[7].Value = "--";
                     row.Cells[8].Value = "--";
@@ -210,7 +210,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                         // This uses the same mode-to-cell mapping as AddChannel, so a change to
                         // one must be made in the other as well, or updated rows will differ from
                         // added ones.
-                        if(chanlPara.ChannelMode == 0) {
+                        if(chanlPara.ChannelMode == (int)ChannelType.DMR) {
                             row.Cells[6].Value = chanlPara.ColorCode;
                             if(PublicVar.RType == RepeaterType.SingleFreq || PublicVar.RType == RepeaterType.Mesh) {
                                 row.Cells[7].Value = chanlPara.Vocoder == 1 ? PublicVar.RM.GetString("UCZone_VocoderTypeAMBE") : PublicVar.RM.GetString("UCZone_VocoderTypeASELP");
@@ -228,7 +228,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                             row.Cells[15].Value = "--";
                             row.Cells[16].Value = chanlPara.MeshAssRxFreq;
                             row.Cells[17].Value = "--";
-                        }else if(chanlPara.ChannelMode == 4) {
+                        }else if(chanlPara.ChannelMode == (int)ChannelType.PDT) {
                             row.Cells[6].Value = chanlPara.ColorCode;
                             row.Cells[7].Value = "--";
                             row.Cells[8].Value = "--";
@@ -241,7 +241,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                             row.Cells[15].Value = "--";
                             row.Cells[16].Value = chanlPara.MeshAssRxFreq;
                             row.Cells[17].Value = "--";
-                        }else if(chanlPara.ChannelMode == 1) {
+                        }else if(chanlPara.ChannelMode == (int)ChannelType.ANALOG) {
                             row.Cells[6].Value = "--";
                             row.Cells[7].Value = "--";
                             row.Cells[8].Value = "--";
@@ -254,7 +254,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                             row.Cells[15].Value = chanlPara.AnaTxTailType == 0 ? PublicVar.RM.GetString("UCZone_TailTypePhase") : PublicVar.RM.GetString("UCZone_TailTypeFreq");
                             row.Cells[16].Value = "--";
                             row.Cells[17].Value = "--";
-                        }else if(chanlPara.ChannelMode == 2 || chanlPara.ChannelMode == 6) {
+                        }else if(chanlPara.ChannelMode == (int)ChannelType.DMRAnalog || chanlPara.ChannelMode == (int)ChannelType.PDTAnalog) {
                             row.Cells[6].Value = chanlPara.ColorCode;
                             row.Cells[7].Value = "--";
                             row.Cells[8].Value = "--";
@@ -267,7 +267,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                             row.Cells[15].Value = chanlPara.AnaTxTailType == 0 ? PublicVar.RM.GetString("UCZone_TailTypePhase") : PublicVar.RM.GetString("UCZone_TailTypeFreq");
                             row.Cells[16].Value = "--";
                             row.Cells[17].Value = "--";
-                        }else if(chanlPara.ChannelMode == 3) {
+                        }else if(chanlPara.ChannelMode == (int)ChannelType.DOUBLEVOCODER) {
                             row.Cells[6].Value = chanlPara.ColorCode;
                             row.Cells[7].Value = chanlPara.VocoderSlot0 == 1 ? PublicVar.RM.GetString("UCZone_VocoderTypeAMBE") : PublicVar.RM.GetString("UCZone_VocoderTypeASELP");
                             row.Cells[8].Value = chanlPara.VocoderSlot1 == 1 ? PublicVar.RM.GetString("UCZone_VocoderTypeAMBE") : PublicVar.RM.GetString("UCZone_VocoderTypeASELP");
@@ -280,7 +280,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                             row.Cells[15].Value = "--";
                             row.Cells[16].Value = "--";
                             row.Cells[17].Value = "--";
-                        }else if(chanlPara.ChannelMode == 5) {
+                        }else if(chanlPara.ChannelMode == (int)ChannelType.DMRPDT) {
                             row.Cells[6].Value = chanlPara.ColorCode;
                             row.Cells[7].Value = "--";
                             row.Cells[8].Value = "--";
@@ -533,12 +533,12 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
         string getChanTypeName(int chanMode) {
             string chanRet = string.Empty;
             switch(chanMode) {//0-DMR，1-模拟，2-DMR+模拟，4-PDT，5-DMR+PDT
-                case 0: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeDMR"); break;
-                case 1: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeAna"); break;
-                case 2: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeDMRAna"); break;
-                case 4: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypePDT"); break;
-                case 5: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeDMRPDT"); break;
-                case 6: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypePDTAna"); break;
+                case (int)ChannelType.DMR: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeDMR"); break;
+                case (int)ChannelType.ANALOG: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeAna"); break;
+                case (int)ChannelType.DMRAnalog: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeDMRAna"); break;
+                case (int)ChannelType.PDT: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypePDT"); break;
+                case (int)ChannelType.DMRPDT: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypeDMRPDT"); break;
+                case (int)ChannelType.PDTAnalog: chanRet = PublicVar.RM.GetString("UCZone_ChannelTypePDTAna"); break;
                 default: chanRet = "UNKNOWN"; break;
             }
 
