@@ -76,7 +76,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 
             // There are always exactly 16 rows. Column 0 holds the 1-based row number, so row
             // index 15 shows 16.
-            dgvContact.Rows.Add(16);
+            dgvContact.Rows.Add(ConfigMessage.REPEATER_CONTACT_NUM_MAX);
 
             for (int i = 0; i < dgvContact.Rows.Count; i++)
             {

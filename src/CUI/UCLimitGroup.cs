@@ -62,7 +62,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             dgvLimitGrp.Rows.Clear();
             // Sixteen fixed rows; the grid does not let the user add or delete rows, so every loop
             // over Rows.Count covers exactly these sixteen.
-            dgvLimitGrp.Rows.Add(16);
+            dgvLimitGrp.Rows.Add(ConfigMessage.REPEATER_LIMIT_GRP_NUM_MAX);
             for (int i = 0; i < dgvLimitGrp.Rows.Count; i++)
             {
                 // Column 0 is read-only and shows 1-based slot numbers; group numbers live in

@@ -52,7 +52,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             _endAddrs = new List<string>();
 
             // The designer turns off adding and deleting rows, so the count stays at 16.
-            dgvAddr.Rows.Add(16);
+            dgvAddr.Rows.Add(ConfigMessage.REPEATER_WHITELIST_MS_SRC_RANGE_NUM_MAX);
             for (int i = 0; i < dgvAddr.Rows.Count; i++)
             {
                 dgvAddr.Rows[i].Cells[0].Value = i + 1;
