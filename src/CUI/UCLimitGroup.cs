@@ -56,9 +56,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             _configPara = new LimitGrpPara();
             // A fresh record with both flags at 0 and an empty, non-null list; ShowPara and
             // sumParas call Clear and Add on LimitGrpNos and depend on it existing.
-            _configPara.LimitGrpFlag = (byte)0;
-            _configPara.DbSlotTxFlag = (byte)0;
-            _configPara.LimitGrpNos = new List<string>(); ;
+            _configPara.LimitGrpFlag = 0;
+            _configPara.DbSlotTxFlag = 0;
+            _configPara.LimitGrpNos = new List<string>();
             dgvLimitGrp.Rows.Clear();
             // Sixteen fixed rows; the grid does not let the user add or delete rows, so every loop
             // over Rows.Count covers exactly these sixteen.
@@ -127,7 +127,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         /// <param name="e">事件</param>
         private void chkLimitGrp_CheckedChanged(object sender, EventArgs e)
         {
-            _configPara.LimitGrpFlag = (byte)(chkLimitGrp.Checked ? 0x01 : 0x00);
+            _configPara.LimitGrpFlag = (chkLimitGrp.Checked ? 0x01 : 0x00);
             // The grid and the transmit-mode combo sit inside grpLimitGrp, so unchecking locks
             // both while their values stay as they are.
             grpLimitGrp.Enabled = chkLimitGrp.Checked;
