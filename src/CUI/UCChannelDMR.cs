@@ -340,10 +340,10 @@ namespace BRAVEBEX.Repeater.CPS.CUI
 
 		private void loadResource(ComponentResourceManager crm, Control control)
 		{
-			foreach (Control control2 in control.Controls)
+			foreach (Control child in control.Controls)
 			{
-				crm.ApplyResources(control2, control2.Name);
-				loadResource(crm, control2);
+				crm.ApplyResources(child, child.Name);
+				loadResource(crm, child);
 			}
 		}
 

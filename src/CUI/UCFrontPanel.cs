@@ -472,10 +472,10 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         /// </summary>
         private void loadResource(ComponentResourceManager crm, Control control)
         {
-            foreach (Control control2 in control.Controls)
+            foreach (Control child in control.Controls)
             {
-                crm.ApplyResources(control2, control2.Name);
-                this.loadResource(crm, control2);
+                crm.ApplyResources(child, child.Name);
+                this.loadResource(crm, child);
             }
         }
 
@@ -571,13 +571,13 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         public void RefreshCombox()
         {
             // Positions are captured before the lists are cleared, since clearing loses them.
-            int selectedIndex = this.cmbCallTxContact.SelectedIndex;
-            int num2 = this.cmbCallRxContact.SelectedIndex;
-            int num3 = this.cmbMonitorContact.SelectedIndex;
-            int num4 = this.cmbPubCallTxContact.SelectedIndex;
-            int num5 = this.cmbPubCallRxContact.SelectedIndex;
-            int num6 = this.cmbLanguage.SelectedIndex;
-            int num7 = this.cmbChanDisplayFlag.SelectedIndex;
+            int callTxIndex = this.cmbCallTxContact.SelectedIndex;
+            int callRxIndex = this.cmbCallRxContact.SelectedIndex;
+            int monitorIndex = this.cmbMonitorContact.SelectedIndex;
+            int pubCallTxIndex = this.cmbPubCallTxContact.SelectedIndex;
+            int pubCallRxIndex = this.cmbPubCallRxContact.SelectedIndex;
+            int languageIndex = this.cmbLanguage.SelectedIndex;
+            int displayIndex = this.cmbChanDisplayFlag.SelectedIndex;
             this.cmbCallTxContact.Items.Clear();
             this.cmbCallRxContact.Items.Clear();
             this.cmbMonitorContact.Items.Clear();
@@ -595,13 +595,13 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             this.cmbLanguage.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Lang_English"));
             this.cmbChanDisplayFlag.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Display_Freq"));
             this.cmbChanDisplayFlag.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Display_Name"));
-            foreach (string str in contactList)
+            foreach (string contactName in contactList)
             {
-                this.cmbCallTxContact.Items.Add(str);
-                this.cmbCallRxContact.Items.Add(str);
-                this.cmbMonitorContact.Items.Add(str);
-                this.cmbPubCallTxContact.Items.Add(str);
-                this.cmbPubCallRxContact.Items.Add(str);
+                this.cmbCallTxContact.Items.Add(contactName);
+                this.cmbCallRxContact.Items.Add(contactName);
+                this.cmbMonitorContact.Items.Add(contactName);
+                this.cmbPubCallTxContact.Items.Add(contactName);
+                this.cmbPubCallRxContact.Items.Add(contactName);
             }
             // A saved position is kept if it still fits, else the first entry is chosen. Example:
             // with 5 contacts and the last one picked in a receive list (position 5), shrinking to
@@ -610,9 +610,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             // nothing selected.
             if (this.cmbCallTxContact.Items.Count > 0)
             {
-                if (selectedIndex < this.cmbCallTxContact.Items.Count)
+                if (callTxIndex < this.cmbCallTxContact.Items.Count)
                 {
-                    this.cmbCallTxContact.SelectedIndex = selectedIndex;
+                    this.cmbCallTxContact.SelectedIndex = callTxIndex;
                 }
                 else
                 {
@@ -621,9 +621,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             }
             if (this.cmbCallRxContact.Items.Count > 0)
             {
-                if (num2 < this.cmbCallRxContact.Items.Count)
+                if (callRxIndex < this.cmbCallRxContact.Items.Count)
                 {
-                    this.cmbCallRxContact.SelectedIndex = num2;
+                    this.cmbCallRxContact.SelectedIndex = callRxIndex;
                 }
                 else
                 {
@@ -632,9 +632,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             }
             if (this.cmbMonitorContact.Items.Count > 0)
             {
-                if (num3 < this.cmbMonitorContact.Items.Count)
+                if (monitorIndex < this.cmbMonitorContact.Items.Count)
                 {
-                    this.cmbMonitorContact.SelectedIndex = num3;
+                    this.cmbMonitorContact.SelectedIndex = monitorIndex;
                 }
                 else
                 {
@@ -643,9 +643,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             }
             if (this.cmbPubCallTxContact.Items.Count > 0)
             {
-                if (num4 < this.cmbPubCallTxContact.Items.Count)
+                if (pubCallTxIndex < this.cmbPubCallTxContact.Items.Count)
                 {
-                    this.cmbPubCallTxContact.SelectedIndex = num4;
+                    this.cmbPubCallTxContact.SelectedIndex = pubCallTxIndex;
                 }
                 else
                 {
@@ -654,9 +654,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             }
             if (this.cmbPubCallRxContact.Items.Count > 0)
             {
-                if (num5 < this.cmbPubCallRxContact.Items.Count)
+                if (pubCallRxIndex < this.cmbPubCallRxContact.Items.Count)
                 {
-                    this.cmbPubCallRxContact.SelectedIndex = num5;
+                    this.cmbPubCallRxContact.SelectedIndex = pubCallRxIndex;
                 }
                 else
                 {
@@ -665,8 +665,8 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             }
             // Both lists always hold exactly two entries, so the saved position, 0, 1 or -1, is
             // put back without a check.
-            this.cmbLanguage.SelectedIndex = num6;
-            this.cmbChanDisplayFlag.SelectedIndex = num7;
+            this.cmbLanguage.SelectedIndex = languageIndex;
+            this.cmbChanDisplayFlag.SelectedIndex = displayIndex;
         }
 
         /// <summary>
@@ -741,13 +741,13 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                 this.cmbLanguage.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Lang_English"));
                 this.cmbChanDisplayFlag.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Display_Freq"));
                 this.cmbChanDisplayFlag.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Display_Name"));
-                foreach (string str in contactList)
+                foreach (string contactName in contactList)
                 {
-                    this.cmbCallTxContact.Items.Add(str);
-                    this.cmbCallRxContact.Items.Add(str);
-                    this.cmbMonitorContact.Items.Add(str);
-                    this.cmbPubCallTxContact.Items.Add(str);
-                    this.cmbPubCallRxContact.Items.Add(str);
+                    this.cmbCallTxContact.Items.Add(contactName);
+                    this.cmbCallRxContact.Items.Add(contactName);
+                    this.cmbMonitorContact.Items.Add(contactName);
+                    this.cmbPubCallTxContact.Items.Add(contactName);
+                    this.cmbPubCallRxContact.Items.Add(contactName);
                 }
                 this.cmbCallTxContact.SelectedIndex = this._configPara.CallTxContactIndex;
                 // The receive and monitor indices get one added back to undo the shift in their
@@ -776,14 +776,14 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         /// </summary>
         private void txtMapID_Leave(object sender, EventArgs e)
         {
-            int num = 0;
+            int pocAddress = 0;
             try
             {
                 if (string.IsNullOrEmpty(this.txtMapID.Text.Trim()))
                 {
                     this.txtMapID.Text = this._configPara.PocAddress.ToString();
                 }
-                else if (!int.TryParse(this.txtMapID.Text.Trim(), out num))
+                else if (!int.TryParse(this.txtMapID.Text.Trim(), out pocAddress))
                 {
                     MessageBox.Show(this, PublicVar.RM.GetString("UCFrontPanel_MSNoIsNumber"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     // Focus is pulled back to the box only when PublicVar.bLeaveByWrite is not
@@ -797,9 +797,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                         PublicVar.bUnallowWrite = true;
                     }
                 }
-                else if ((num >= 1) && (num <= 0xffffff))
+                else if ((pocAddress >= 1) && (pocAddress <= 0xffffff))
                 {
-                    this._configPara.PocAddress = num;
+                    this._configPara.PocAddress = pocAddress;
                 }
                 else
                 {
@@ -879,13 +879,13 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             this.cmbLanguage.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Lang_English"));
             this.cmbChanDisplayFlag.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Display_Freq"));
             this.cmbChanDisplayFlag.Items.Add(PublicVar.RM.GetString("UCFrontPanel_Display_Name"));
-            foreach (string str in contactList)
+            foreach (string contactName in contactList)
             {
-                this.cmbCallTxContact.Items.Add(str);
-                this.cmbCallRxContact.Items.Add(str);
-                this.cmbMonitorContact.Items.Add(str);
-                this.cmbPubCallTxContact.Items.Add(str);
-                this.cmbPubCallRxContact.Items.Add(str);
+                this.cmbCallTxContact.Items.Add(contactName);
+                this.cmbCallRxContact.Items.Add(contactName);
+                this.cmbMonitorContact.Items.Add(contactName);
+                this.cmbPubCallTxContact.Items.Add(contactName);
+                this.cmbPubCallRxContact.Items.Add(contactName);
             }
             // Receive and monitor indices start at -1, the all-contacts item; transmit indices
             // start at the first contact.
