@@ -404,11 +404,10 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
                 // The key is read before the row is moved, so FrmMain can be told which channel
                 // moved.
                 string chanlKey = row.Cells["clnChanlKey"].Value.ToString();
-                DataGridViewRow copyRow = row;
                 // The same row object is removed and then inserted one position higher. Selection
                 // and the current cell are then moved so that they follow the row.
                 dgvChannels.Rows.Remove(row);
-                dgvChannels.Rows.Insert(clickRowIndex - 1, copyRow);
+                dgvChannels.Rows.Insert(clickRowIndex - 1, row);
                 dgvChannels.ClearSelection();
                 dgvChannels.Rows[clickRowIndex - 1].Selected = true;
                 dgvChannels.CurrentCell = dgvChannels.Rows[clickRowIndex - 1].Cells[0];
@@ -432,9 +431,8 @@ namespace BRAVEBEX.Repeater.CPS.CUI {
             {
                 DataGridViewRow row = dgvChannels.Rows[clickRowIndex];
                 string chanlKey = row.Cells["clnChanlKey"].Value.ToString();
-                DataGridViewRow copyRow = row;
                 dgvChannels.Rows.Remove(row);
-                dgvChannels.Rows.Insert(clickRowIndex + 1, copyRow);
+                dgvChannels.Rows.Insert(clickRowIndex + 1, row);
                 dgvChannels.ClearSelection();
                 dgvChannels.Rows[clickRowIndex + 1].Selected = true;
                 dgvChannels.CurrentCell = dgvChannels.Rows[clickRowIndex + 1].Cells[0];
