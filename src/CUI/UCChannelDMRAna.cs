@@ -346,8 +346,8 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         {
             try
             {
-                FrmMain __mainFrm = (FrmMain)(this.ParentForm);
-                __mainFrm.UpdateGridChannel(this._chanlKey, this._configPara);
+                FrmMain frmMain = (FrmMain)(this.ParentForm);
+                frmMain.UpdateGridChannel(this._chanlKey, this._configPara);
             }
             catch (Exception)
             {

@@ -121,7 +121,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                 if (dgvAddr.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {
                     string strTemp = dgvAddr.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                    uint inTemp1 = 0, inTemp2 = 0;
+                    uint editedId = 0, otherId = 0;
 
                     if (string.IsNullOrEmpty(strTemp))
                     {
@@ -130,7 +130,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                     }
 
                     // Non-numeric or negative text fails the unsigned parse.
-                    if (!uint.TryParse(strTemp, out inTemp1))
+                    if (!uint.TryParse(strTemp, out editedId))
                     {
                         MessageBox.Show(this, PublicVar.RM.GetString("UCWhiteList_MSNoIsNumber"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // Each rejection returns before sumParas, so the lists keep their last
@@ -143,7 +143,7 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                         return;
                     }
 
-                    if ((inTemp1 < 1) || (inTemp1 > 0xFFFFFF))
+                    if ((editedId < 1) || (editedId > 0xFFFFFF))
                     {
                         MessageBox.Show(this, PublicVar.RM.GetString("UCWhiteList_MSNoRange"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         if (PublicVar.bLeaveByWrite)
@@ -157,9 +157,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                     // row stays out of the lists until both are filled.
                     if ((e.ColumnIndex == 1) && (dgvAddr.Rows[e.RowIndex].Cells[2].Value != null) && (!string.IsNullOrEmpty(dgvAddr.Rows[e.RowIndex].Cells[2].Value.ToString())))
                     {
-                        if (uint.TryParse(dgvAddr.Rows[e.RowIndex].Cells[2].Value.ToString(), out inTemp2))
+                        if (uint.TryParse(dgvAddr.Rows[e.RowIndex].Cells[2].Value.ToString(), out otherId))
                         {
-                            if (inTemp1 > inTemp2)
+                            if (editedId > otherId)
                             {
                                 MessageBox.Show(this, PublicVar.RM.GetString("UCWhiteList_MSNoRegular"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 if (PublicVar.bLeaveByWrite)
@@ -174,9 +174,9 @@ namespace BRAVEBEX.Repeater.CPS.CUI
                     {
                         // Mirror case for an edited end: end 5 against start 9 is rejected, and
                         // equal values pass.
-                        if (uint.TryParse(dgvAddr.Rows[e.RowIndex].Cells[1].Value.ToString(), out inTemp2))
+                        if (uint.TryParse(dgvAddr.Rows[e.RowIndex].Cells[1].Value.ToString(), out otherId))
                         {
-                            if (inTemp1 < inTemp2)
+                            if (editedId < otherId)
                             {
                                 MessageBox.Show(this, PublicVar.RM.GetString("UCWhiteList_MSNoRegular"), PublicVar.RM.GetString("DialogTitle_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 if (PublicVar.bLeaveByWrite)
@@ -232,17 +232,17 @@ namespace BRAVEBEX.Repeater.CPS.CUI
         /// </summary>
         private bool checkPara(string startStr, string endStr)
         {
-            uint inTemp1 = 0, inTemp2 = 0;
+            uint start = 0, end = 0;
 
             if (string.IsNullOrEmpty(startStr))
             {
                 return false;
             }
-            if (!uint.TryParse(startStr, out inTemp1))
+            if (!uint.TryParse(startStr, out start))
             {
                 return false;
             }
-            if ((inTemp1 < 1) || (inTemp1 > 0xFFFFFF))
+            if ((start < 1) || (start > 0xFFFFFF))
             {
                 return false;
             }
@@ -250,15 +250,15 @@ namespace BRAVEBEX.Repeater.CPS.CUI
             {
                 return false;
             }
-            if (!uint.TryParse(endStr, out inTemp2))
+            if (!uint.TryParse(endStr, out end))
             {
                 return false;
             }
-            if ((inTemp2 < 1) || (inTemp2 > 0xFFFFFF))
+            if ((end < 1) || (end > 0xFFFFFF))
             {
                 return false;
             }
-            if (inTemp1 > inTemp2)
+            if (start > end)
             {
                 return false;
             }
