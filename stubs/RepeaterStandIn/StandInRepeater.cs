@@ -95,25 +95,25 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         {
             switch (type)
             {
-                case 0x044C:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_CONN_REQ:
                     return connect(data, remote);
-                case 0x044E:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_REQ:
                     return read(data, remote);
-                case 0x0450:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE:
                     return write(data);
-                case 0x0466:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE2:
                     return write2(data, remote);
-                case 0x0452:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_FILE_UPDATE:
                     return update(data, remote);
-                case 0x0454:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_UPLOAD_LOG_REQ:
                     return uploadLog(data, remote);
-                case 0x0456:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_REBOOT:
                     return reboot(data, remote);
-                case 0x0460:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_READWRITEPASSWD_SET:
                     return passwdSet(data, remote);
-                case 0x0468:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_REQ:
                     return readHide(data, remote);
-                case 0x046A:
+                case (ushort)ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE:
                     return writeHide(data, remote);
                 default:
                     return "unknown type, no answer";
@@ -162,8 +162,8 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
                 int paraAt = offset(typeof(ConfigMessage.MSG_PARACFG_Run_ReadRsp), "u32DeviceId");
                 Array.Copy(this.readRsp, rsp, paraAt);
             }
-            setHeader(rsp, 0x044F, ConfigMessage.MSG_PARACFG_Run_ReadRsp.NOHEADERLENGTH);
-            setHeader(rsp2, 0x0465, ConfigMessage.MSG_PARACFG_Run_ReadRsp2.NOHEADERLENGTH);
+            setHeader(rsp, ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP, ConfigMessage.MSG_PARACFG_Run_ReadRsp.NOHEADERLENGTH);
+            setHeader(rsp2, ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP2, ConfigMessage.MSG_PARACFG_Run_ReadRsp2.NOHEADERLENGTH);
             rsp2[offset(typeof(ConfigMessage.MSG_PARACFG_Run_ReadRsp2), "u8ReadResult")] = (byte)(ok ? 0 : 1);
             send(PublicOpr.ByteNorOrPara(rsp, ConfigMessage.MSG_PARACFG_Run_ReadRsp.NOHEADERLENGTH, 8), remote);
             send(PublicOpr.ByteNorOrPara(rsp2, ConfigMessage.MSG_PARACFG_Run_ReadRsp2.NOHEADERLENGTH, 8), remote);
@@ -227,7 +227,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
             this.pendingWrite = null;
 
             ConfigMessage.MSG_PARACFG_Run_WriteResult rsp = new ConfigMessage.MSG_PARACFG_Run_WriteResult();
-            rsp.struMsgHeader = header(0x0451, ConfigMessage.MSG_PARACFG_Run_WriteResult.NOHEADERLENGTH);
+            rsp.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_WRITE_RESULT, ConfigMessage.MSG_PARACFG_Run_WriteResult.NOHEADERLENGTH);
             rsp.u8Result = result;
             rsp.u8Rsv = new byte[3];
             send(PublicOpr.ByteNorOrPara(BytesConverter.StructToBytes(rsp), ConfigMessage.MSG_PARACFG_Run_WriteResult.NOHEADERLENGTH, 8), remote);
@@ -291,7 +291,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
             this.updData = null;
 
             ConfigMessage.MSG_PARACFG_Run_UpdateResult rsp = new ConfigMessage.MSG_PARACFG_Run_UpdateResult();
-            rsp.struMsgHeader = header(0x0453, ConfigMessage.MSG_PARACFG_Run_UpdateResult.NOHEADERLENGTH);
+            rsp.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_FILE_UPDATE_RESULT, ConfigMessage.MSG_PARACFG_Run_UpdateResult.NOHEADERLENGTH);
             rsp.u8Result = result;
             rsp.u8Rsv = new byte[3];
             send(BytesConverter.StructToBytes(rsp), remote);
@@ -356,7 +356,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         string reboot(byte[] data, IPEndPoint remote)
         {
             ConfigMessage.MSG_PARACFG_Run_RebootRsp rsp = new ConfigMessage.MSG_PARACFG_Run_RebootRsp();
-            rsp.struMsgHeader = header(0x0457, ConfigMessage.MSG_PARACFG_Run_RebootRsp.NOHEADERLENGTH);
+            rsp.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_REBOOT_RSP, ConfigMessage.MSG_PARACFG_Run_RebootRsp.NOHEADERLENGTH);
             rsp.u8Result = 0;
             rsp.u8Rsv = new byte[3];
             send(BytesConverter.StructToBytes(rsp), remote);
@@ -403,7 +403,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
             }
 
             ConfigMessage.MSG_PARACFG_ReadWritePasswd_Rsp rsp = new ConfigMessage.MSG_PARACFG_ReadWritePasswd_Rsp();
-            rsp.struMsgHeader = header(0x0461, ConfigMessage.MSG_PARACFG_ReadWritePasswd_Rsp.NOHEADERLENGTH);
+            rsp.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_READWRITEPASSWD_RSP, ConfigMessage.MSG_PARACFG_ReadWritePasswd_Rsp.NOHEADERLENGTH);
             rsp.u8ReadOrWrite = req.u8ReadOrWrite;
             rsp.u8NonePasswd = req.u8NonePasswd;
             rsp.u8Result = result;
@@ -423,7 +423,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
 
             Type t = typeof(ConfigMessage.MSG_PARACFG_Run_ReadHideRsp);
             byte[] rsp = new byte[Marshal.SizeOf(t)];
-            setHeader(rsp, 0x0469, ConfigMessage.MSG_PARACFG_Run_ReadHideRsp.NOHEADERLENGTH);
+            setHeader(rsp, ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_RSP, ConfigMessage.MSG_PARACFG_Run_ReadHideRsp.NOHEADERLENGTH);
             rsp[offset(t, "u8ReadResult")] = (byte)(ok ? 0 : 1);
             if (ok)
             {
@@ -448,7 +448,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
             }
 
             ConfigMessage.MSG_PARACFG_Run_WriteHideResult rsp = new ConfigMessage.MSG_PARACFG_Run_WriteHideResult();
-            rsp.struMsgHeader = header(0x046B, ConfigMessage.MSG_PARACFG_Run_WriteHideResult.NOHEADERLENGTH);
+            rsp.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_WRITE_RESULT, ConfigMessage.MSG_PARACFG_Run_WriteHideResult.NOHEADERLENGTH);
             rsp.u8Result = (byte)(ok ? 0 : 1);
             rsp.u8Rsv = new byte[3];
             send(PublicOpr.ByteNorOrPara(BytesConverter.StructToBytes(rsp), ConfigMessage.MSG_PARACFG_Run_WriteHideResult.NOHEADERLENGTH, 8), remote);
@@ -462,7 +462,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         ConfigMessage.MSG_PARACFG_Run_ConnRsp connRsp()
         {
             ConfigMessage.MSG_PARACFG_Run_ConnRsp rsp = new ConfigMessage.MSG_PARACFG_Run_ConnRsp();
-            rsp.struMsgHeader = header(0x044D, ConfigMessage.MSG_PARACFG_Run_ConnRsp.NOHEADERLENGTH);
+            rsp.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_CONN_RSP, ConfigMessage.MSG_PARACFG_Run_ConnRsp.NOHEADERLENGTH);
             rsp.u8HwVersion = text(HwVersion, 8);
             rsp.u8SwVersion = text(SwVersion, 32);
             rsp.u8KernelVersion = text(KernelVersion, 48);
@@ -484,7 +484,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         byte[] DefaultReadRsp()
         {
             ConfigMessage.MSG_PARACFG_Run_ReadRsp p = new ConfigMessage.MSG_PARACFG_Run_ReadRsp();
-            p.struMsgHeader = header(0x044F, ConfigMessage.MSG_PARACFG_Run_ReadRsp.NOHEADERLENGTH);
+            p.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP, ConfigMessage.MSG_PARACFG_Run_ReadRsp.NOHEADERLENGTH);
             p.u32DeviceId = 1001;
             p.u32BoardIp = Util.IPStringToUInt("192.168.1.100");
             p.u32BoardIpMask = Util.IPStringToUInt("255.255.255.0");
@@ -536,7 +536,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         byte[] DefaultReadRsp2()
         {
             ConfigMessage.MSG_PARACFG_Run_ReadRsp2 p = new ConfigMessage.MSG_PARACFG_Run_ReadRsp2();
-            p.struMsgHeader = header(0x0465, ConfigMessage.MSG_PARACFG_Run_ReadRsp2.NOHEADERLENGTH);
+            p.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_PARA_READ_RSP2, ConfigMessage.MSG_PARACFG_Run_ReadRsp2.NOHEADERLENGTH);
             p.u8ReadResult = 0;
             p.u8ContactCnt = 1;
             p.u8DpLanguageType = 1;
@@ -574,7 +574,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         byte[] DefaultHideBlock()
         {
             ConfigMessage.MSG_PARACFG_Run_ReadHideRsp p = new ConfigMessage.MSG_PARACFG_Run_ReadHideRsp();
-            p.struMsgHeader = header(0x0469, ConfigMessage.MSG_PARACFG_Run_ReadHideRsp.NOHEADERLENGTH);
+            p.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_HIDE_PARA_READ_RSP, ConfigMessage.MSG_PARACFG_Run_ReadHideRsp.NOHEADERLENGTH);
             p.u8Rsv = new byte[3];
             p.u16TailToneTime = 5;
             p.s16SyncPeakMaxThre = 3000;
@@ -650,7 +650,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         byte[] logBlock(uint seqNo, int index, int sum, byte result, byte[] content, int at, int n)
         {
             ConfigMessage.MSG_PARACFG_Run_UploadLog blk = new ConfigMessage.MSG_PARACFG_Run_UploadLog();
-            blk.struMsgHeader = header(0x0455, (ushort)(ConfigMessage.MSG_PARACFG_Run_UploadLog.NOHEADERLENGTH + n));
+            blk.struMsgHeader = header(ConfigMessage.MessageType.O_OMPARACFG_RUN_UPLOAD_LOG, (ushort)(ConfigMessage.MSG_PARACFG_Run_UploadLog.NOHEADERLENGTH + n));
             blk.u8FileName = text(LogFileName, 32);
             blk.u32SeqNo = seqNo;
             blk.u16BlockIndex = (ushort)index;
@@ -664,12 +664,12 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
             return msg;
         }
 
-        static ConfigMessage.STRU_NET_MSG_HEADER header(ushort type, int len)
+        static ConfigMessage.STRU_NET_MSG_HEADER header(ConfigMessage.MessageType type, int len)
         {
             ConfigMessage.STRU_NET_MSG_HEADER h = new ConfigMessage.STRU_NET_MSG_HEADER();
-            h.u16MsgType = type;
+            h.u16MsgType = (ushort)type;
             h.u16MsgLen = (ushort)len;
-            h.u8MsgClass = 0;
+            h.u8MsgClass = ConfigMessage.NET_MSG_CLASS_OM;
             h.u8Rsv = new byte[3];
             return h;
         }
@@ -677,7 +677,7 @@ namespace BRAVEBEX.Repeater.CPS.StandIn
         /// <summary>
         /// Writes the 8-byte header of a message held as bytes, through the program's header struct.
         /// </summary>
-        static void setHeader(byte[] msg, ushort type, int len)
+        static void setHeader(byte[] msg, ConfigMessage.MessageType type, int len)
         {
             BytesConverter.StructToBytes(header(type, len)).CopyTo(msg, 0);
         }
